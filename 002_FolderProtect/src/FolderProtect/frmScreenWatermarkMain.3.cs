@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Telerik.WinControls.UI;
-using BannerDesigner.Core.Commands;
-using BannerDesigner.Core.Controls;
 using Telerik.WinControls.Primitives;
 
 namespace FolderProtect
@@ -38,8 +36,8 @@ namespace FolderProtect
                 if (wm_data.wmText_01.wmText != null)
                 {
                     // Only isUsed and wmText are read without the cast; every other field needs
-                    // the TypeWatermarkText cast.
-                    this.SetXMLToRTFDesigner(rtfMain, ((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmText);
+                    // the TypeWMText cast.
+                    this.SetXMLToRTFDesigner(rtfMain, ((TypeWMText)wm_data.wmText_01).wmText);
                 }
                 else
                 {
@@ -49,14 +47,14 @@ namespace FolderProtect
                 }
 
                 // 3.Font Name
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextFontName != null)
+                if (((TypeWMText)wm_data.wmText_01).wmTextFontName != null)
                 {
                     // Matching ignores case under the invariant culture, so "tahoma" selects
                     // "Tahoma", and the first match wins. A name not in the list leaves
                     // SelectedIndex as the previous tab set it.
                     for (int i = 0; i < cboFontList.Items.Count; i++)
                     {
-                        if (cboFontList.Items[i].Text.Equals(((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextFontName, StringComparison.InvariantCultureIgnoreCase) == true)
+                        if (cboFontList.Items[i].Text.Equals(((TypeWMText)wm_data.wmText_01).wmTextFontName, StringComparison.InvariantCultureIgnoreCase) == true)
                         {
                             cboFontList.SelectedIndex = i;
                             break;
@@ -92,12 +90,12 @@ namespace FolderProtect
                 }
 
                 // 4.Font Size
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextFontSize >= intFontSize_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextFontSize <= intFontSize_Maximum)
+                if (((TypeWMText)wm_data.wmText_01).wmTextFontSize >= intFontSize_Minimum &&
+                    ((TypeWMText)wm_data.wmText_01).wmTextFontSize <= intFontSize_Maximum)
                 {
                     // Bounds are inclusive on both ends. A stored size outside them is replaced by
                     // the default rather than passed to the control.
-                    intFontSize.Value = ((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextFontSize;
+                    intFontSize.Value = ((TypeWMText)wm_data.wmText_01).wmTextFontSize;
                 }
                 else
                 {
@@ -105,7 +103,7 @@ namespace FolderProtect
                 }
 
                 // 6.Font Style
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextStyle == 1 || ((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextStyle == 3)
+                if (((TypeWMText)wm_data.wmText_01).wmTextStyle == 1 || ((TypeWMText)wm_data.wmText_01).wmTextStyle == 3)
                 {
                     // Style codes are 1 bold, 2 italic and 3 both; any other value clears both
                     // boxes. They line up with the FontStyle Bold (1) and Italic (2) flags, but
@@ -117,7 +115,7 @@ namespace FolderProtect
                 {
                     chkBold.Checked = false;
                 }
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextStyle == 2 || ((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextStyle == 3)
+                if (((TypeWMText)wm_data.wmText_01).wmTextStyle == 2 || ((TypeWMText)wm_data.wmText_01).wmTextStyle == 3)
                 {
                     chkItalic.Checked = true;
                 }
@@ -127,13 +125,13 @@ namespace FolderProtect
                 }
 
                 // 7.Font Color
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextColor != 0)
+                if (((TypeWMText)wm_data.wmText_01).wmTextColor != 0)
                 {
                     // Color.FromArgb(int) reads the value as 0xAARRGGBB, alpha included. For
                     // example, 0xFF800000 is opaque (128, 0, 0), the same colour as the default
                     // below. Because 0 (transparent black) marks "unset", it can never come back
                     // as a chosen colour.
-                    cmdWMColor.BackColor = Color.FromArgb(((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextColor);
+                    cmdWMColor.BackColor = Color.FromArgb(((TypeWMText)wm_data.wmText_01).wmTextColor);
                 }
                 else
                 {
@@ -143,22 +141,22 @@ namespace FolderProtect
                 }
 
                 // 8.Position X, Position Y
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextPosition_x >= intLeft_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextPosition_x <= intLeft_Maximum)
+                if (((TypeWMText)wm_data.wmText_01).wmTextPosition_x >= intLeft_Minimum &&
+                    ((TypeWMText)wm_data.wmText_01).wmTextPosition_x <= intLeft_Maximum)
                 {
                     // X and Y are checked separately, so an out-of-range X resets only X and keeps
                     // a valid Y.
-                    intLeft.Value = ((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextPosition_x;
+                    intLeft.Value = ((TypeWMText)wm_data.wmText_01).wmTextPosition_x;
                 }
                 else
                 {
                     intLeft.Value = intLeft_default;
                 }
 
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextPosition_y >= intTop_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextPosition_y <= intTop_Maximum)
+                if (((TypeWMText)wm_data.wmText_01).wmTextPosition_y >= intTop_Minimum &&
+                    ((TypeWMText)wm_data.wmText_01).wmTextPosition_y <= intTop_Maximum)
                 {
-                    intTop.Value = ((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextPosition_y;
+                    intTop.Value = ((TypeWMText)wm_data.wmText_01).wmTextPosition_y;
                 }
                 else
                 {
@@ -166,11 +164,11 @@ namespace FolderProtect
                 }
 
                 // 9.Angle
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextAngle >= intAngle_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextAngle <= intAngle_Maximum)
+                if (((TypeWMText)wm_data.wmText_01).wmTextAngle >= intAngle_Minimum &&
+                    ((TypeWMText)wm_data.wmText_01).wmTextAngle <= intAngle_Maximum)
                 {
                     // Same inclusive check; an angle outside the limits falls back to the default.
-                    intAngle.Value = ((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextAngle;
+                    intAngle.Value = ((TypeWMText)wm_data.wmText_01).wmTextAngle;
                 }
                 else
                 {
@@ -178,16 +176,16 @@ namespace FolderProtect
                 }
 
                 // 10.Position
-                this.setCboWMPosition(WatermarkType.Text, ((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextPosition);
+                this.setCboWMPosition(WatermarkType.Text, ((TypeWMText)wm_data.wmText_01).wmTextPosition);
 
                 // 11.Transparency
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextDensity >= intTransparent_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextDensity <= intTransparent_Maximum)
+                if (((TypeWMText)wm_data.wmText_01).wmTextDensity >= intTransparent_Minimum &&
+                    ((TypeWMText)wm_data.wmText_01).wmTextDensity <= intTransparent_Maximum)
                 {
                     // The stored value is a density and the control shows transparency, so it is
                     // inverted: density 70 shows as 30. The range check tests the stored density
                     // before inversion.
-                    intTransparent.Value = 100 - ((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextDensity;
+                    intTransparent.Value = 100 - ((TypeWMText)wm_data.wmText_01).wmTextDensity;
                 }
                 else
                 {
@@ -197,23 +195,23 @@ namespace FolderProtect
                 }
 
                 // 12.Justify
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextAlign == 0)
+                if (((TypeWMText)wm_data.wmText_01).wmTextAlign == 0)
                 {
                     // Only 0, 1 and 2 are handled. Any other value leaves the radio buttons
                     // exactly as the previously shown tab set them.
                     optLeft.IsChecked = true;
                 }
-                else if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextAlign == 1)
+                else if (((TypeWMText)wm_data.wmText_01).wmTextAlign == 1)
                 {
                     optCenter.IsChecked = true;
                 }
-                else if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextAlign == 2)
+                else if (((TypeWMText)wm_data.wmText_01).wmTextAlign == 2)
                 {
                     optRight.IsChecked = true;
                 }
 
                 // 1.Display background box
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextIsBoxUsed == 1)
+                if (((TypeWMText)wm_data.wmText_01).wmTextIsBoxUsed == 1)
                 {
                     chkIsUseBox.Checked = true; // 1.Yes
                 }
@@ -227,11 +225,11 @@ namespace FolderProtect
                 this.EnableDisableIsUseBox();
 
                 // 2.Display background box - Color
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextBoxColor != 0)
+                if (((TypeWMText)wm_data.wmText_01).wmTextBoxColor != 0)
                 {
                     // Same packed-ARGB rule as the text colour: 0 means unset and selects the
                     // default.
-                    cmdBackgroundColorDisplay.BackColor = Color.FromArgb(((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextBoxColor);
+                    cmdBackgroundColorDisplay.BackColor = Color.FromArgb(((TypeWMText)wm_data.wmText_01).wmTextBoxColor);
                 }
                 else
                 {
@@ -239,13 +237,13 @@ namespace FolderProtect
                 }
 
                 // 3.Display background box - Transparency
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextBoxTransparent >= intBackgroundTransparent_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextBoxTransparent <= intBackgroundTransparent_Maximum)
+                if (((TypeWMText)wm_data.wmText_01).wmTextBoxTransparent >= intBackgroundTransparent_Minimum &&
+                    ((TypeWMText)wm_data.wmText_01).wmTextBoxTransparent <= intBackgroundTransparent_Maximum)
                 {
                     // Stored inverted like the text transparency: a stored 80 shows as 20. The
                     // range check tests the stored number, while the default is already in display
                     // terms.
-                    intBackgroundTransparent.Value = 100 - ((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmTextBoxTransparent;
+                    intBackgroundTransparent.Value = 100 - ((TypeWMText)wm_data.wmText_01).wmTextBoxTransparent;
                 }
                 else
                 {
@@ -253,7 +251,7 @@ namespace FolderProtect
                 }
 
                 // 1.Display outline
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmIsOutlineUsed == 1)
+                if (((TypeWMText)wm_data.wmText_01).wmIsOutlineUsed == 1)
                 {
                     chkIsUseOutline.Checked = true; // 1.Yes
                 }
@@ -266,10 +264,10 @@ namespace FolderProtect
                 this.EnableDisableIsUseOutline();
 
                 // 2.Outline Color
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmOutlineColor != 0)
+                if (((TypeWMText)wm_data.wmText_01).wmOutlineColor != 0)
                 {
                     // A stored 0 falls back to the default, as with the other colours.
-                    cmdOutlineColorDisplay.BackColor = Color.FromArgb(((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmOutlineColor);
+                    cmdOutlineColorDisplay.BackColor = Color.FromArgb(((TypeWMText)wm_data.wmText_01).wmOutlineColor);
                 }
                 else
                 {
@@ -277,11 +275,11 @@ namespace FolderProtect
                 }
 
                 // 3.Outline - Transparency
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmOutlineTransparent >= intOutlineTransparent_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmOutlineTransparent <= intOutlineTransparent_Maximum)
+                if (((TypeWMText)wm_data.wmText_01).wmOutlineTransparent >= intOutlineTransparent_Minimum &&
+                    ((TypeWMText)wm_data.wmText_01).wmOutlineTransparent <= intOutlineTransparent_Maximum)
                 {
                     // Also inverted: a stored 25 shows as 75.
-                    intOutlineTransparent.Value = 100 - ((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmOutlineTransparent;
+                    intOutlineTransparent.Value = 100 - ((TypeWMText)wm_data.wmText_01).wmOutlineTransparent;
                 }
                 else
                 {
@@ -289,11 +287,11 @@ namespace FolderProtect
                 }
 
                 // 4.Outline Width
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmOutlineWidth >= intOutlineWidth_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmOutlineWidth <= intOutlineWidth_Maximum)
+                if (((TypeWMText)wm_data.wmText_01).wmOutlineWidth >= intOutlineWidth_Minimum &&
+                    ((TypeWMText)wm_data.wmText_01).wmOutlineWidth <= intOutlineWidth_Maximum)
                 {
                     // Width is not inverted; it goes into the control unchanged when in range.
-                    intOutlineWidth.Value = ((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmOutlineWidth;
+                    intOutlineWidth.Value = ((TypeWMText)wm_data.wmText_01).wmOutlineWidth;
                 }
                 else
                 {
@@ -301,7 +299,7 @@ namespace FolderProtect
                 }
 
                 // 1.Replicate WM
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmRepeat == 1)
+                if (((TypeWMText)wm_data.wmText_01).wmRepeat == 1)
                 {
                     chkIsUseReplicate.Checked = true; // 1.Yes
                 }
@@ -314,11 +312,11 @@ namespace FolderProtect
                 this.EnableDisableIsUseReplicate();
 
                 // 2.Line Interval
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmRepeatLineInt >= intReplicateInterval_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmRepeatLineInt <= intReplicateInterval_Maximum)
+                if (((TypeWMText)wm_data.wmText_01).wmRepeatLineInt >= intReplicateInterval_Minimum &&
+                    ((TypeWMText)wm_data.wmText_01).wmRepeatLineInt <= intReplicateInterval_Maximum)
                 {
                     // Inclusive bounds, with the default for anything outside them.
-                    intReplicateInterval.Value = ((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmRepeatLineInt;
+                    intReplicateInterval.Value = ((TypeWMText)wm_data.wmText_01).wmRepeatLineInt;
                 }
                 else
                 {
@@ -326,11 +324,11 @@ namespace FolderProtect
                 }
 
                 // 3.Replicating Count
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmRepeatCount >= intReplicateCount_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmRepeatCount <= intReplicateCount_Maximum)
+                if (((TypeWMText)wm_data.wmText_01).wmRepeatCount >= intReplicateCount_Minimum &&
+                    ((TypeWMText)wm_data.wmText_01).wmRepeatCount <= intReplicateCount_Maximum)
                 {
                     // Inclusive bounds, with the default for anything outside them.
-                    intReplicateCount.Value = ((TypeWatermark.TypeWatermarkText)wm_data.wmText_01).wmRepeatCount;
+                    intReplicateCount.Value = ((TypeWMText)wm_data.wmText_01).wmRepeatCount;
                 }
                 else
                 {
@@ -355,7 +353,7 @@ namespace FolderProtect
                 if (wm_data.wmText_02.wmText != null)
                 {
                     // A null text resets the designer, as in the first tab.
-                    this.SetXMLToRTFDesigner(rtfMain, ((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmText);
+                    this.SetXMLToRTFDesigner(rtfMain, ((TypeWMText)wm_data.wmText_02).wmText);
                 }
                 else
                 {
@@ -363,13 +361,13 @@ namespace FolderProtect
                 }
 
                 // 3.Font Name
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextFontName != null)
+                if (((TypeWMText)wm_data.wmText_02).wmTextFontName != null)
                 {
                     // Unlike the first tab, a null font name has no fallback here. The list keeps
                     // whatever font the previously shown tab selected.
                     for (int i = 0; i < cboFontList.Items.Count; i++)
                     {
-                        if (cboFontList.Items[i].Text.Equals(((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextFontName, StringComparison.InvariantCultureIgnoreCase) == true)
+                        if (cboFontList.Items[i].Text.Equals(((TypeWMText)wm_data.wmText_02).wmTextFontName, StringComparison.InvariantCultureIgnoreCase) == true)
                         {
                             cboFontList.SelectedIndex = i;
                             break;
@@ -378,10 +376,10 @@ namespace FolderProtect
                 }
 
                 // 4.Font Size
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextFontSize >= intFontSize_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextFontSize <= intFontSize_Maximum)
+                if (((TypeWMText)wm_data.wmText_02).wmTextFontSize >= intFontSize_Minimum &&
+                    ((TypeWMText)wm_data.wmText_02).wmTextFontSize <= intFontSize_Maximum)
                 {
-                    intFontSize.Value = ((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextFontSize;
+                    intFontSize.Value = ((TypeWMText)wm_data.wmText_02).wmTextFontSize;
                 }
                 else
                 {
@@ -389,7 +387,7 @@ namespace FolderProtect
                 }
 
                 // 6.Font Style
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextStyle == 1 || ((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextStyle == 3)
+                if (((TypeWMText)wm_data.wmText_02).wmTextStyle == 1 || ((TypeWMText)wm_data.wmText_02).wmTextStyle == 3)
                 {
                     chkBold.Checked = true;
                 }
@@ -397,7 +395,7 @@ namespace FolderProtect
                 {
                     chkBold.Checked = false;
                 }
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextStyle == 2 || ((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextStyle == 3)
+                if (((TypeWMText)wm_data.wmText_02).wmTextStyle == 2 || ((TypeWMText)wm_data.wmText_02).wmTextStyle == 3)
                 {
                     chkItalic.Checked = true;
                 }
@@ -407,10 +405,10 @@ namespace FolderProtect
                 }
 
                 // 7.Font Color
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextColor != 0)
+                if (((TypeWMText)wm_data.wmText_02).wmTextColor != 0)
                 {
                     // 0 is the unset marker here too and yields the opaque default.
-                    cmdWMColor.BackColor = Color.FromArgb(((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextColor);
+                    cmdWMColor.BackColor = Color.FromArgb(((TypeWMText)wm_data.wmText_02).wmTextColor);
                 }
                 else
                 {
@@ -418,20 +416,20 @@ namespace FolderProtect
                 }
 
                 // 8.Position X, Position Y
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextPosition_x >= intLeft_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextPosition_x <= intLeft_Maximum)
+                if (((TypeWMText)wm_data.wmText_02).wmTextPosition_x >= intLeft_Minimum &&
+                    ((TypeWMText)wm_data.wmText_02).wmTextPosition_x <= intLeft_Maximum)
                 {
-                    intLeft.Value = ((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextPosition_x;
+                    intLeft.Value = ((TypeWMText)wm_data.wmText_02).wmTextPosition_x;
                 }
                 else
                 {
                     intLeft.Value = intLeft_default;
                 }
 
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextPosition_y >= intTop_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextPosition_y <= intTop_Maximum)
+                if (((TypeWMText)wm_data.wmText_02).wmTextPosition_y >= intTop_Minimum &&
+                    ((TypeWMText)wm_data.wmText_02).wmTextPosition_y <= intTop_Maximum)
                 {
-                    intTop.Value = ((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextPosition_y;
+                    intTop.Value = ((TypeWMText)wm_data.wmText_02).wmTextPosition_y;
                 }
                 else
                 {
@@ -439,10 +437,10 @@ namespace FolderProtect
                 }
 
                 // 9.Angle
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextAngle >= intAngle_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextAngle <= intAngle_Maximum)
+                if (((TypeWMText)wm_data.wmText_02).wmTextAngle >= intAngle_Minimum &&
+                    ((TypeWMText)wm_data.wmText_02).wmTextAngle <= intAngle_Maximum)
                 {
-                    intAngle.Value = ((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextAngle;
+                    intAngle.Value = ((TypeWMText)wm_data.wmText_02).wmTextAngle;
                 }
                 else
                 {
@@ -450,14 +448,14 @@ namespace FolderProtect
                 }
 
                 // 10.Position
-                this.setCboWMPosition(WatermarkType.Text, ((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextPosition);
+                this.setCboWMPosition(WatermarkType.Text, ((TypeWMText)wm_data.wmText_02).wmTextPosition);
 
                 // 11.Transparency
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextDensity >= intTransparent_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextDensity <= intTransparent_Maximum)
+                if (((TypeWMText)wm_data.wmText_02).wmTextDensity >= intTransparent_Minimum &&
+                    ((TypeWMText)wm_data.wmText_02).wmTextDensity <= intTransparent_Maximum)
                 {
                     // Stored as a density and inverted on display, as in the first tab.
-                    intTransparent.Value = 100 - ((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextDensity;
+                    intTransparent.Value = 100 - ((TypeWMText)wm_data.wmText_02).wmTextDensity;
                 }
                 else
                 {
@@ -465,22 +463,22 @@ namespace FolderProtect
                 }
 
                 // 12.Justify
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextAlign == 0)
+                if (((TypeWMText)wm_data.wmText_02).wmTextAlign == 0)
                 {
                     // An align value outside 0 to 2 keeps the previous tab's radio selection.
                     optLeft.IsChecked = true;
                 }
-                else if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextAlign == 1)
+                else if (((TypeWMText)wm_data.wmText_02).wmTextAlign == 1)
                 {
                     optCenter.IsChecked = true;
                 }
-                else if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextAlign == 2)
+                else if (((TypeWMText)wm_data.wmText_02).wmTextAlign == 2)
                 {
                     optRight.IsChecked = true;
                 }
 
                 // 1.Display background box
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextIsBoxUsed == 1)
+                if (((TypeWMText)wm_data.wmText_02).wmTextIsBoxUsed == 1)
                 {
                     chkIsUseBox.Checked = true; // 1.Yes
                 }
@@ -492,9 +490,9 @@ namespace FolderProtect
                 this.EnableDisableIsUseBox();
 
                 // 2.Display background box - Color
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextBoxColor != 0)
+                if (((TypeWMText)wm_data.wmText_02).wmTextBoxColor != 0)
                 {
-                    cmdBackgroundColorDisplay.BackColor = Color.FromArgb(((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextBoxColor);
+                    cmdBackgroundColorDisplay.BackColor = Color.FromArgb(((TypeWMText)wm_data.wmText_02).wmTextBoxColor);
                 }
                 else
                 {
@@ -502,11 +500,11 @@ namespace FolderProtect
                 }
 
                 // 3.Display background box - Transparency
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextBoxTransparent >= intBackgroundTransparent_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextBoxTransparent <= intBackgroundTransparent_Maximum)
+                if (((TypeWMText)wm_data.wmText_02).wmTextBoxTransparent >= intBackgroundTransparent_Minimum &&
+                    ((TypeWMText)wm_data.wmText_02).wmTextBoxTransparent <= intBackgroundTransparent_Maximum)
                 {
                     // Inverted like the first tab's box transparency.
-                    intBackgroundTransparent.Value = 100 - ((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmTextBoxTransparent;
+                    intBackgroundTransparent.Value = 100 - ((TypeWMText)wm_data.wmText_02).wmTextBoxTransparent;
                 }
                 else
                 {
@@ -514,7 +512,7 @@ namespace FolderProtect
                 }
 
                 // 1.Display outline
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmIsOutlineUsed == 1)
+                if (((TypeWMText)wm_data.wmText_02).wmIsOutlineUsed == 1)
                 {
                     chkIsUseOutline.Checked = true; // 1.Yes
                 }
@@ -525,9 +523,9 @@ namespace FolderProtect
                 this.EnableDisableIsUseOutline();
 
                 // 2.Outline Color
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmOutlineColor != 0)
+                if (((TypeWMText)wm_data.wmText_02).wmOutlineColor != 0)
                 {
-                    cmdOutlineColorDisplay.BackColor = Color.FromArgb(((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmOutlineColor);
+                    cmdOutlineColorDisplay.BackColor = Color.FromArgb(((TypeWMText)wm_data.wmText_02).wmOutlineColor);
                 }
                 else
                 {
@@ -535,11 +533,11 @@ namespace FolderProtect
                 }
 
                 // 3.Outline - Transparency
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmOutlineTransparent >= intOutlineTransparent_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmOutlineTransparent <= intOutlineTransparent_Maximum)
+                if (((TypeWMText)wm_data.wmText_02).wmOutlineTransparent >= intOutlineTransparent_Minimum &&
+                    ((TypeWMText)wm_data.wmText_02).wmOutlineTransparent <= intOutlineTransparent_Maximum)
                 {
                     // Inverted like the first tab's outline transparency.
-                    intOutlineTransparent.Value = 100 - ((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmOutlineTransparent;
+                    intOutlineTransparent.Value = 100 - ((TypeWMText)wm_data.wmText_02).wmOutlineTransparent;
                 }
                 else
                 {
@@ -547,10 +545,10 @@ namespace FolderProtect
                 }
 
                 // 4.Outline Width
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmOutlineWidth >= intOutlineWidth_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmOutlineWidth <= intOutlineWidth_Maximum)
+                if (((TypeWMText)wm_data.wmText_02).wmOutlineWidth >= intOutlineWidth_Minimum &&
+                    ((TypeWMText)wm_data.wmText_02).wmOutlineWidth <= intOutlineWidth_Maximum)
                 {
-                    intOutlineWidth.Value = ((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmOutlineWidth;
+                    intOutlineWidth.Value = ((TypeWMText)wm_data.wmText_02).wmOutlineWidth;
                 }
                 else
                 {
@@ -558,7 +556,7 @@ namespace FolderProtect
                 }
 
                 // 1.Replicate WM
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmRepeat == 1)
+                if (((TypeWMText)wm_data.wmText_02).wmRepeat == 1)
                 {
                     chkIsUseReplicate.Checked = true; // 1.Yes
                 }
@@ -571,10 +569,10 @@ namespace FolderProtect
                 this.EnableDisableIsUseReplicate();
 
                 // 2.Line Interval
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmRepeatLineInt >= intReplicateInterval_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmRepeatLineInt <= intReplicateInterval_Maximum)
+                if (((TypeWMText)wm_data.wmText_02).wmRepeatLineInt >= intReplicateInterval_Minimum &&
+                    ((TypeWMText)wm_data.wmText_02).wmRepeatLineInt <= intReplicateInterval_Maximum)
                 {
-                    intReplicateInterval.Value = ((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmRepeatLineInt;
+                    intReplicateInterval.Value = ((TypeWMText)wm_data.wmText_02).wmRepeatLineInt;
                 }
                 else
                 {
@@ -582,10 +580,10 @@ namespace FolderProtect
                 }
 
                 // 3.Replicating Count
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmRepeatCount >= intReplicateCount_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmRepeatCount <= intReplicateCount_Maximum)
+                if (((TypeWMText)wm_data.wmText_02).wmRepeatCount >= intReplicateCount_Minimum &&
+                    ((TypeWMText)wm_data.wmText_02).wmRepeatCount <= intReplicateCount_Maximum)
                 {
-                    intReplicateCount.Value = ((TypeWatermark.TypeWatermarkText)wm_data.wmText_02).wmRepeatCount;
+                    intReplicateCount.Value = ((TypeWMText)wm_data.wmText_02).wmRepeatCount;
                 }
                 else
                 {
@@ -609,7 +607,7 @@ namespace FolderProtect
                 // 2.Watermark Text
                 if (wm_data.wmText_03.wmText != null)
                 {
-                    this.SetXMLToRTFDesigner(rtfMain, ((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmText);
+                    this.SetXMLToRTFDesigner(rtfMain, ((TypeWMText)wm_data.wmText_03).wmText);
                 }
                 else
                 {
@@ -617,12 +615,12 @@ namespace FolderProtect
                 }
 
                 // 3.Font Name
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextFontName != null)
+                if (((TypeWMText)wm_data.wmText_03).wmTextFontName != null)
                 {
                     // No fallback for a null font name; the previous selection stays.
                     for (int i = 0; i < cboFontList.Items.Count; i++)
                     {
-                        if (cboFontList.Items[i].Text.Equals(((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextFontName, StringComparison.InvariantCultureIgnoreCase) == true)
+                        if (cboFontList.Items[i].Text.Equals(((TypeWMText)wm_data.wmText_03).wmTextFontName, StringComparison.InvariantCultureIgnoreCase) == true)
                         {
                             cboFontList.SelectedIndex = i;
                             break;
@@ -631,10 +629,10 @@ namespace FolderProtect
                 }
 
                 // 4.Font Size
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextFontSize >= intFontSize_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextFontSize <= intFontSize_Maximum)
+                if (((TypeWMText)wm_data.wmText_03).wmTextFontSize >= intFontSize_Minimum &&
+                    ((TypeWMText)wm_data.wmText_03).wmTextFontSize <= intFontSize_Maximum)
                 {
-                    intFontSize.Value = ((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextFontSize;
+                    intFontSize.Value = ((TypeWMText)wm_data.wmText_03).wmTextFontSize;
                 }
                 else
                 {
@@ -642,7 +640,7 @@ namespace FolderProtect
                 }
 
                 // 6.Font Style
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextStyle == 1 || ((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextStyle == 3)
+                if (((TypeWMText)wm_data.wmText_03).wmTextStyle == 1 || ((TypeWMText)wm_data.wmText_03).wmTextStyle == 3)
                 {
                     chkBold.Checked = true;
                 }
@@ -650,7 +648,7 @@ namespace FolderProtect
                 {
                     chkBold.Checked = false;
                 }
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextStyle == 2 || ((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextStyle == 3)
+                if (((TypeWMText)wm_data.wmText_03).wmTextStyle == 2 || ((TypeWMText)wm_data.wmText_03).wmTextStyle == 3)
                 {
                     chkItalic.Checked = true;
                 }
@@ -660,10 +658,10 @@ namespace FolderProtect
                 }
 
                 // 7.Font Color
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextColor != 0)
+                if (((TypeWMText)wm_data.wmText_03).wmTextColor != 0)
                 {
                     // 0 is the unset marker here too.
-                    cmdWMColor.BackColor = Color.FromArgb(((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextColor);
+                    cmdWMColor.BackColor = Color.FromArgb(((TypeWMText)wm_data.wmText_03).wmTextColor);
                 }
                 else
                 {
@@ -671,20 +669,20 @@ namespace FolderProtect
                 }
 
                 // 8.Position X, Position Y
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextPosition_x >= intLeft_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextPosition_x <= intLeft_Maximum)
+                if (((TypeWMText)wm_data.wmText_03).wmTextPosition_x >= intLeft_Minimum &&
+                    ((TypeWMText)wm_data.wmText_03).wmTextPosition_x <= intLeft_Maximum)
                 {
-                    intLeft.Value = ((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextPosition_x;
+                    intLeft.Value = ((TypeWMText)wm_data.wmText_03).wmTextPosition_x;
                 }
                 else
                 {
                     intLeft.Value = intLeft_default;
                 }
 
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextPosition_y >= intTop_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextPosition_y <= intTop_Maximum)
+                if (((TypeWMText)wm_data.wmText_03).wmTextPosition_y >= intTop_Minimum &&
+                    ((TypeWMText)wm_data.wmText_03).wmTextPosition_y <= intTop_Maximum)
                 {
-                    intTop.Value = ((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextPosition_y;
+                    intTop.Value = ((TypeWMText)wm_data.wmText_03).wmTextPosition_y;
                 }
                 else
                 {
@@ -692,10 +690,10 @@ namespace FolderProtect
                 }
 
                 // 9.Angle
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextAngle >= intAngle_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextAngle <= intAngle_Maximum)
+                if (((TypeWMText)wm_data.wmText_03).wmTextAngle >= intAngle_Minimum &&
+                    ((TypeWMText)wm_data.wmText_03).wmTextAngle <= intAngle_Maximum)
                 {
-                    intAngle.Value = ((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextAngle;
+                    intAngle.Value = ((TypeWMText)wm_data.wmText_03).wmTextAngle;
                 }
                 else
                 {
@@ -703,14 +701,14 @@ namespace FolderProtect
                 }
 
                 // 10.Position
-                this.setCboWMPosition(WatermarkType.Text, ((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextPosition);
+                this.setCboWMPosition(WatermarkType.Text, ((TypeWMText)wm_data.wmText_03).wmTextPosition);
 
                 // 11.Transparency
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextDensity >= intTransparent_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextDensity <= intTransparent_Maximum)
+                if (((TypeWMText)wm_data.wmText_03).wmTextDensity >= intTransparent_Minimum &&
+                    ((TypeWMText)wm_data.wmText_03).wmTextDensity <= intTransparent_Maximum)
                 {
                     // Stored as a density and inverted on display.
-                    intTransparent.Value = 100 - ((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextDensity;
+                    intTransparent.Value = 100 - ((TypeWMText)wm_data.wmText_03).wmTextDensity;
                 }
                 else
                 {
@@ -718,22 +716,22 @@ namespace FolderProtect
                 }
 
                 // 12.Justify
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextAlign == 0)
+                if (((TypeWMText)wm_data.wmText_03).wmTextAlign == 0)
                 {
                     // An align value outside 0 to 2 keeps the previous radio selection.
                     optLeft.IsChecked = true;
                 }
-                else if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextAlign == 1)
+                else if (((TypeWMText)wm_data.wmText_03).wmTextAlign == 1)
                 {
                     optCenter.IsChecked = true;
                 }
-                else if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextAlign == 2)
+                else if (((TypeWMText)wm_data.wmText_03).wmTextAlign == 2)
                 {
                     optRight.IsChecked = true;
                 }
 
                 // 1.Display background box
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextIsBoxUsed == 1)
+                if (((TypeWMText)wm_data.wmText_03).wmTextIsBoxUsed == 1)
                 {
                     chkIsUseBox.Checked = true; // 1.Yes
                 }
@@ -744,9 +742,9 @@ namespace FolderProtect
                 this.EnableDisableIsUseBox();
 
                 // 2.Display background box - Color
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextBoxColor != 0)
+                if (((TypeWMText)wm_data.wmText_03).wmTextBoxColor != 0)
                 {
-                    cmdBackgroundColorDisplay.BackColor = Color.FromArgb(((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextBoxColor);
+                    cmdBackgroundColorDisplay.BackColor = Color.FromArgb(((TypeWMText)wm_data.wmText_03).wmTextBoxColor);
                 }
                 else
                 {
@@ -754,11 +752,11 @@ namespace FolderProtect
                 }
 
                 // 3.Display background box - Transparency
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextBoxTransparent >= intBackgroundTransparent_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextBoxTransparent <= intBackgroundTransparent_Maximum)
+                if (((TypeWMText)wm_data.wmText_03).wmTextBoxTransparent >= intBackgroundTransparent_Minimum &&
+                    ((TypeWMText)wm_data.wmText_03).wmTextBoxTransparent <= intBackgroundTransparent_Maximum)
                 {
                     // Inverted like the other transparencies.
-                    intBackgroundTransparent.Value = 100 - ((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmTextBoxTransparent;
+                    intBackgroundTransparent.Value = 100 - ((TypeWMText)wm_data.wmText_03).wmTextBoxTransparent;
                 }
                 else
                 {
@@ -766,7 +764,7 @@ namespace FolderProtect
                 }
 
                 // 1.Display outline
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmIsOutlineUsed == 1)
+                if (((TypeWMText)wm_data.wmText_03).wmIsOutlineUsed == 1)
                 {
                     chkIsUseOutline.Checked = true; // 1.Yes
                 }
@@ -777,9 +775,9 @@ namespace FolderProtect
                 this.EnableDisableIsUseOutline();
 
                 // 2.Outline Color
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmOutlineColor != 0)
+                if (((TypeWMText)wm_data.wmText_03).wmOutlineColor != 0)
                 {
-                    cmdOutlineColorDisplay.BackColor = Color.FromArgb(((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmOutlineColor);
+                    cmdOutlineColorDisplay.BackColor = Color.FromArgb(((TypeWMText)wm_data.wmText_03).wmOutlineColor);
                 }
                 else
                 {
@@ -787,11 +785,11 @@ namespace FolderProtect
                 }
 
                 // 3.Outline - Transparency
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmOutlineTransparent >= intOutlineTransparent_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmOutlineTransparent <= intOutlineTransparent_Maximum)
+                if (((TypeWMText)wm_data.wmText_03).wmOutlineTransparent >= intOutlineTransparent_Minimum &&
+                    ((TypeWMText)wm_data.wmText_03).wmOutlineTransparent <= intOutlineTransparent_Maximum)
                 {
                     // Inverted like the other transparencies.
-                    intOutlineTransparent.Value = 100 - ((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmOutlineTransparent;
+                    intOutlineTransparent.Value = 100 - ((TypeWMText)wm_data.wmText_03).wmOutlineTransparent;
                 }
                 else
                 {
@@ -799,10 +797,10 @@ namespace FolderProtect
                 }
 
                 // 4.Outline Width
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmOutlineWidth >= intOutlineWidth_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmOutlineWidth <= intOutlineWidth_Maximum)
+                if (((TypeWMText)wm_data.wmText_03).wmOutlineWidth >= intOutlineWidth_Minimum &&
+                    ((TypeWMText)wm_data.wmText_03).wmOutlineWidth <= intOutlineWidth_Maximum)
                 {
-                    intOutlineWidth.Value = ((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmOutlineWidth;
+                    intOutlineWidth.Value = ((TypeWMText)wm_data.wmText_03).wmOutlineWidth;
                 }
                 else
                 {
@@ -810,7 +808,7 @@ namespace FolderProtect
                 }
 
                 // 1.Replicate WM
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmRepeat == 1)
+                if (((TypeWMText)wm_data.wmText_03).wmRepeat == 1)
                 {
                     chkIsUseReplicate.Checked = true; // 1.Yes
                 }
@@ -821,10 +819,10 @@ namespace FolderProtect
                 this.EnableDisableIsUseReplicate();
 
                 // 2.Line Interval
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmRepeatLineInt >= intReplicateInterval_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmRepeatLineInt <= intReplicateInterval_Maximum)
+                if (((TypeWMText)wm_data.wmText_03).wmRepeatLineInt >= intReplicateInterval_Minimum &&
+                    ((TypeWMText)wm_data.wmText_03).wmRepeatLineInt <= intReplicateInterval_Maximum)
                 {
-                    intReplicateInterval.Value = ((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmRepeatLineInt;
+                    intReplicateInterval.Value = ((TypeWMText)wm_data.wmText_03).wmRepeatLineInt;
                 }
                 else
                 {
@@ -832,10 +830,10 @@ namespace FolderProtect
                 }
 
                 // 3.Replicating Count
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmRepeatCount >= intReplicateCount_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmRepeatCount <= intReplicateCount_Maximum)
+                if (((TypeWMText)wm_data.wmText_03).wmRepeatCount >= intReplicateCount_Minimum &&
+                    ((TypeWMText)wm_data.wmText_03).wmRepeatCount <= intReplicateCount_Maximum)
                 {
-                    intReplicateCount.Value = ((TypeWatermark.TypeWatermarkText)wm_data.wmText_03).wmRepeatCount;
+                    intReplicateCount.Value = ((TypeWMText)wm_data.wmText_03).wmRepeatCount;
                 }
                 else
                 {
@@ -859,7 +857,7 @@ namespace FolderProtect
                 // 2.Watermark Text
                 if (wm_data.wmText_04.wmText != null)
                 {
-                    this.SetXMLToRTFDesigner(rtfMain, ((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmText);
+                    this.SetXMLToRTFDesigner(rtfMain, ((TypeWMText)wm_data.wmText_04).wmText);
                 }
                 else
                 {
@@ -867,12 +865,12 @@ namespace FolderProtect
                 }
 
                 // 3.Font Name
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextFontName != null)
+                if (((TypeWMText)wm_data.wmText_04).wmTextFontName != null)
                 {
                     // No fallback for a null font name; the previous selection stays.
                     for (int i = 0; i < cboFontList.Items.Count; i++)
                     {
-                        if (cboFontList.Items[i].Text.Equals(((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextFontName, StringComparison.InvariantCultureIgnoreCase) == true)
+                        if (cboFontList.Items[i].Text.Equals(((TypeWMText)wm_data.wmText_04).wmTextFontName, StringComparison.InvariantCultureIgnoreCase) == true)
                         {
                             cboFontList.SelectedIndex = i;
                             break;
@@ -881,10 +879,10 @@ namespace FolderProtect
                 }
 
                 // 4.Font Size
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextFontSize >= intFontSize_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextFontSize <= intFontSize_Maximum)
+                if (((TypeWMText)wm_data.wmText_04).wmTextFontSize >= intFontSize_Minimum &&
+                    ((TypeWMText)wm_data.wmText_04).wmTextFontSize <= intFontSize_Maximum)
                 {
-                    intFontSize.Value = ((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextFontSize;
+                    intFontSize.Value = ((TypeWMText)wm_data.wmText_04).wmTextFontSize;
                 }
                 else
                 {
@@ -892,7 +890,7 @@ namespace FolderProtect
                 }
 
                 // 6.Font Style
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextStyle == 1 || ((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextStyle == 3)
+                if (((TypeWMText)wm_data.wmText_04).wmTextStyle == 1 || ((TypeWMText)wm_data.wmText_04).wmTextStyle == 3)
                 {
                     chkBold.Checked = true;
                 }
@@ -900,7 +898,7 @@ namespace FolderProtect
                 {
                     chkBold.Checked = false;
                 }
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextStyle == 2 || ((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextStyle == 3)
+                if (((TypeWMText)wm_data.wmText_04).wmTextStyle == 2 || ((TypeWMText)wm_data.wmText_04).wmTextStyle == 3)
                 {
                     chkItalic.Checked = true;
                 }
@@ -910,10 +908,10 @@ namespace FolderProtect
                 }
 
                 // 7.Font Color
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextColor != 0)
+                if (((TypeWMText)wm_data.wmText_04).wmTextColor != 0)
                 {
                     // 0 is the unset marker here too.
-                    cmdWMColor.BackColor = Color.FromArgb(((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextColor);
+                    cmdWMColor.BackColor = Color.FromArgb(((TypeWMText)wm_data.wmText_04).wmTextColor);
                 }
                 else
                 {
@@ -921,20 +919,20 @@ namespace FolderProtect
                 }
 
                 // 8.Position X, Position Y
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextPosition_x >= intLeft_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextPosition_x <= intLeft_Maximum)
+                if (((TypeWMText)wm_data.wmText_04).wmTextPosition_x >= intLeft_Minimum &&
+                    ((TypeWMText)wm_data.wmText_04).wmTextPosition_x <= intLeft_Maximum)
                 {
-                    intLeft.Value = ((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextPosition_x;
+                    intLeft.Value = ((TypeWMText)wm_data.wmText_04).wmTextPosition_x;
                 }
                 else
                 {
                     intLeft.Value = intLeft_default;
                 }
 
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextPosition_y >= intTop_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextPosition_y <= intTop_Maximum)
+                if (((TypeWMText)wm_data.wmText_04).wmTextPosition_y >= intTop_Minimum &&
+                    ((TypeWMText)wm_data.wmText_04).wmTextPosition_y <= intTop_Maximum)
                 {
-                    intTop.Value = ((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextPosition_y;
+                    intTop.Value = ((TypeWMText)wm_data.wmText_04).wmTextPosition_y;
                 }
                 else
                 {
@@ -942,10 +940,10 @@ namespace FolderProtect
                 }
 
                 // 9.Angle
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextAngle >= intAngle_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextAngle <= intAngle_Maximum)
+                if (((TypeWMText)wm_data.wmText_04).wmTextAngle >= intAngle_Minimum &&
+                    ((TypeWMText)wm_data.wmText_04).wmTextAngle <= intAngle_Maximum)
                 {
-                    intAngle.Value = ((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextAngle;
+                    intAngle.Value = ((TypeWMText)wm_data.wmText_04).wmTextAngle;
                 }
                 else
                 {
@@ -953,14 +951,14 @@ namespace FolderProtect
                 }
 
                 // 10.Position
-                this.setCboWMPosition(WatermarkType.Text, ((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextPosition);
+                this.setCboWMPosition(WatermarkType.Text, ((TypeWMText)wm_data.wmText_04).wmTextPosition);
 
                 // 11.Transparency
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextDensity >= intTransparent_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextDensity <= intTransparent_Maximum)
+                if (((TypeWMText)wm_data.wmText_04).wmTextDensity >= intTransparent_Minimum &&
+                    ((TypeWMText)wm_data.wmText_04).wmTextDensity <= intTransparent_Maximum)
                 {
                     // Stored as a density and inverted on display.
-                    intTransparent.Value = 100 - ((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextDensity;
+                    intTransparent.Value = 100 - ((TypeWMText)wm_data.wmText_04).wmTextDensity;
                 }
                 else
                 {
@@ -968,22 +966,22 @@ namespace FolderProtect
                 }
 
                 // 12.Justify
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextAlign == 0)
+                if (((TypeWMText)wm_data.wmText_04).wmTextAlign == 0)
                 {
                     // An align value outside 0 to 2 keeps the previous radio selection.
                     optLeft.IsChecked = true;
                 }
-                else if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextAlign == 1)
+                else if (((TypeWMText)wm_data.wmText_04).wmTextAlign == 1)
                 {
                     optCenter.IsChecked = true;
                 }
-                else if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextAlign == 2)
+                else if (((TypeWMText)wm_data.wmText_04).wmTextAlign == 2)
                 {
                     optRight.IsChecked = true;
                 }
 
                 // 1.Display background box
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextIsBoxUsed == 1)
+                if (((TypeWMText)wm_data.wmText_04).wmTextIsBoxUsed == 1)
                 {
                     chkIsUseBox.Checked = true; // 1.Yes
                 }
@@ -994,9 +992,9 @@ namespace FolderProtect
                 this.EnableDisableIsUseBox();
 
                 // 2.Display background box - Color
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextBoxColor != 0)
+                if (((TypeWMText)wm_data.wmText_04).wmTextBoxColor != 0)
                 {
-                    cmdBackgroundColorDisplay.BackColor = Color.FromArgb(((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextBoxColor);
+                    cmdBackgroundColorDisplay.BackColor = Color.FromArgb(((TypeWMText)wm_data.wmText_04).wmTextBoxColor);
                 }
                 else
                 {
@@ -1004,11 +1002,11 @@ namespace FolderProtect
                 }
 
                 // 3.Display background box - Transparency
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextBoxTransparent >= intBackgroundTransparent_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextBoxTransparent <= intBackgroundTransparent_Maximum)
+                if (((TypeWMText)wm_data.wmText_04).wmTextBoxTransparent >= intBackgroundTransparent_Minimum &&
+                    ((TypeWMText)wm_data.wmText_04).wmTextBoxTransparent <= intBackgroundTransparent_Maximum)
                 {
                     // Inverted like the other transparencies.
-                    intBackgroundTransparent.Value = 100 - ((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmTextBoxTransparent;
+                    intBackgroundTransparent.Value = 100 - ((TypeWMText)wm_data.wmText_04).wmTextBoxTransparent;
                 }
                 else
                 {
@@ -1016,7 +1014,7 @@ namespace FolderProtect
                 }
 
                 // 1.Display outline
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmIsOutlineUsed == 1)
+                if (((TypeWMText)wm_data.wmText_04).wmIsOutlineUsed == 1)
                 {
                     chkIsUseOutline.Checked = true; // 1.Yes
                 }
@@ -1027,9 +1025,9 @@ namespace FolderProtect
                 this.EnableDisableIsUseOutline();
 
                 // 2.Outline Color
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmOutlineColor != 0)
+                if (((TypeWMText)wm_data.wmText_04).wmOutlineColor != 0)
                 {
-                    cmdOutlineColorDisplay.BackColor = Color.FromArgb(((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmOutlineColor);
+                    cmdOutlineColorDisplay.BackColor = Color.FromArgb(((TypeWMText)wm_data.wmText_04).wmOutlineColor);
                 }
                 else
                 {
@@ -1037,11 +1035,11 @@ namespace FolderProtect
                 }
 
                 // 3.Outline - Transparency
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmOutlineTransparent >= intOutlineTransparent_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmOutlineTransparent <= intOutlineTransparent_Maximum)
+                if (((TypeWMText)wm_data.wmText_04).wmOutlineTransparent >= intOutlineTransparent_Minimum &&
+                    ((TypeWMText)wm_data.wmText_04).wmOutlineTransparent <= intOutlineTransparent_Maximum)
                 {
                     // Inverted like the other transparencies.
-                    intOutlineTransparent.Value = 100 - ((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmOutlineTransparent;
+                    intOutlineTransparent.Value = 100 - ((TypeWMText)wm_data.wmText_04).wmOutlineTransparent;
                 }
                 else
                 {
@@ -1049,10 +1047,10 @@ namespace FolderProtect
                 }
 
                 // 4.Outline Width
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmOutlineWidth >= intOutlineWidth_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmOutlineWidth <= intOutlineWidth_Maximum)
+                if (((TypeWMText)wm_data.wmText_04).wmOutlineWidth >= intOutlineWidth_Minimum &&
+                    ((TypeWMText)wm_data.wmText_04).wmOutlineWidth <= intOutlineWidth_Maximum)
                 {
-                    intOutlineWidth.Value = ((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmOutlineWidth;
+                    intOutlineWidth.Value = ((TypeWMText)wm_data.wmText_04).wmOutlineWidth;
                 }
                 else
                 {
@@ -1060,7 +1058,7 @@ namespace FolderProtect
                 }
 
                 // 1.Replicate WM
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmRepeat == 1)
+                if (((TypeWMText)wm_data.wmText_04).wmRepeat == 1)
                 {
                     chkIsUseReplicate.Checked = true; // 1.Yes
                 }
@@ -1071,10 +1069,10 @@ namespace FolderProtect
                 this.EnableDisableIsUseReplicate();
 
                 // 2.Line Interval
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmRepeatLineInt >= intReplicateInterval_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmRepeatLineInt <= intReplicateInterval_Maximum)
+                if (((TypeWMText)wm_data.wmText_04).wmRepeatLineInt >= intReplicateInterval_Minimum &&
+                    ((TypeWMText)wm_data.wmText_04).wmRepeatLineInt <= intReplicateInterval_Maximum)
                 {
-                    intReplicateInterval.Value = ((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmRepeatLineInt;
+                    intReplicateInterval.Value = ((TypeWMText)wm_data.wmText_04).wmRepeatLineInt;
                 }
                 else
                 {
@@ -1082,10 +1080,10 @@ namespace FolderProtect
                 }
 
                 // 3.Replicating Count
-                if (((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmRepeatCount >= intReplicateCount_Minimum &&
-                    ((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmRepeatCount <= intReplicateCount_Maximum)
+                if (((TypeWMText)wm_data.wmText_04).wmRepeatCount >= intReplicateCount_Minimum &&
+                    ((TypeWMText)wm_data.wmText_04).wmRepeatCount <= intReplicateCount_Maximum)
                 {
-                    intReplicateCount.Value = ((TypeWatermark.TypeWatermarkText)wm_data.wmText_04).wmRepeatCount;
+                    intReplicateCount.Value = ((TypeWMText)wm_data.wmText_04).wmRepeatCount;
                 }
                 else
                 {

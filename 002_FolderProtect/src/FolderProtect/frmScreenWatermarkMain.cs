@@ -13,9 +13,6 @@ using System.Net.NetworkInformation;
 using Microsoft.SqlServer.Server;
 using Telerik.WinControls;
 using BannerDesigner.Core.Views;
-using BannerDesigner.Core.Models;
-using BannerDesigner.Core.Helpers;
-using BannerDesigner.Core.Models.Elements;
 
 namespace FolderProtect
 {

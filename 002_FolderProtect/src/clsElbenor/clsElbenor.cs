@@ -547,6 +547,7 @@ namespace clsElbenor
                     // returned.
                     if (szBuf1.ToString().IndexOf(szOrigFI, StringComparison.OrdinalIgnoreCase) >= 0)
                     {
+                        bRet = true;
                         Flt_ATE_DecryptFolder(lpSession, ret);
                     }
 
