@@ -101,7 +101,7 @@ namespace FolderProtect
             this.pan00.Controls.Add(this.rtfCboFontName);
             this.pan00.Controls.Add(this.rtfSpnFontSize);
             this.pan00.Controls.Add(this.rtfToggleBold);
-            this.pan00.Controls.Add(this.rtfMain);
+            if (this.rtfMain != null) this.pan00.Controls.Add(this.rtfMain);
             this.pan00.Controls.Add(this.panHidden);
             this.pan00.Controls.Add(this.lblMetaInfo);
             this.pan00.Controls.Add(this.cmdMetaText);
@@ -648,11 +648,11 @@ namespace FolderProtect
             this.rtfToggleBold.TabIndex = 13;
             this.rtfToggleBold.ThemeName = "TelerikMetro";
             this.rtfToggleBold.ToggleStateChanged += new StateChangedEventHandler(this.rtfToggleBold_ToggleStateChanged);
-            this.rtfMain.BackColor = SystemColors.Window;
+            if (this.rtfMain != null) { this.rtfMain.BackColor = SystemColors.Window;
             this.rtfMain.Location = new Point(25, 153);
             this.rtfMain.Name = "rtfMain";
             this.rtfMain.Size = new Size(675, 154);
-            this.rtfMain.TabIndex = 24;
+            this.rtfMain.TabIndex = 24; }
             this.panHidden.Controls.Add(this.intTransparent);
             this.panHidden.Controls.Add(this.txtWaterMark);
             this.panHidden.Controls.Add(this.lblColor);

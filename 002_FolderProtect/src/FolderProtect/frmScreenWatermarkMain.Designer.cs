@@ -155,7 +155,7 @@ namespace FolderProtect
             this.rtfCboFontName = new Telerik.WinControls.UI.RadDropDownList();
             this.rtfSpnFontSize = new Telerik.WinControls.UI.RadSpinEditor();
             this.rtfToggleBold = new Telerik.WinControls.UI.RadToggleButton();
-            this.rtfMain = new BannerDesigner.Core.Views.BannerDesignerControl();
+            try { this.rtfMain = CreateRTFDesigner(); } catch (System.Exception ex) { clsLog.main.WriteLogFile("CreateRTFDesigner Error=" + ex.Message, clsLog.main.LogType.Error); }
             this.panHidden = new System.Windows.Forms.Panel();
             this.intTransparent = new Telerik.WinControls.UI.RadSpinEditor();
             this.txtWaterMark = new Telerik.WinControls.UI.RadTextBox();

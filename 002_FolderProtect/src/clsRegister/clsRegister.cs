@@ -243,7 +243,7 @@ namespace clsRegister
             if (frm2.ShowDialog() == DialogResult.OK) return true;
             else return false;
         }
-        private static bool CheckRegister(ref RegisterType retRegisterType)
+        internal static bool CheckRegister(ref RegisterType retRegisterType)
         {
             string szSerialNo = clsGlobal.clsGlobal.g_SerialNo;
             string szDownloadName = "";
@@ -687,7 +687,7 @@ namespace clsRegister
             else
             {
                 // not exist first password input
-                FolderProtect.frmPassword frm2 = new FolderProtect.frmPassword();
+                FolderProtect.frmPassword_NoInternet frm2 = new FolderProtect.frmPassword_NoInternet();
                 DialogResult dRet = frm2.ShowDialog();
                 if (dRet == DialogResult.OK)
                 {
