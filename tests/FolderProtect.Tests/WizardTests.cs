@@ -188,7 +188,7 @@ namespace FolderProtect.Tests
             Tab(f, "pagText", "WM_Text_02");
             FillText2(f);
             Click(f, "cmdNext_Click");
-            C<RadTextBox>(f, "txtInvisibleWM").Text = "Invisible %UserName%";
+            C<RadTextBox>(f, "txtInvisibleWM").Text = "Invisible \"%UserName%\"";
             Click(f, "cmdNext_Click");
             string png = FillImage2(f);
             Click(f, "cmdNext_Click");
@@ -202,7 +202,7 @@ namespace FolderProtect.Tests
             JObject json = JObject.Parse(File.ReadAllText(Path.Combine(dir, "Watermark.json")));
             var expected = new Dictionary<string, object>
             {
-                ["isUsed"] = 1, ["isGuideLine"] = 1, ["InvisibleWM"] = "Invisible %UserName%",
+                ["isUsed"] = 1, ["isGuideLine"] = 1, ["InvisibleWM"] = "Invisible \"%UserName%\"",
                 ["Text01_isUsed"] = 1, ["Text01_wmText"] = Xml1, ["Text01_wmTextFontSize"] = 20, ["Text01_wmTextStyle"] = 1,
                 ["Text01_wmTextDensity"] = 70, ["Text01_wmTextAlign"] = 1, ["Text01_wmTextAngle"] = 45,
                 ["Text01_wmTextPosition"] = 99, ["Text01_wmTextPosition_x"] = 15, ["Text01_wmTextPosition_y"] = 25,
@@ -219,7 +219,7 @@ namespace FolderProtect.Tests
             Assert.True((bool)FormAccess.Call(g, "LoadWatermarkFromFile", Path.Combine(dir, "Watermark.json")));
             Click(g, "cmdCreate_Click");
             AssertText1Shown(g);
-            Assert.Equal("Invisible %UserName%", C<RadTextBox>(g, "txtInvisibleWM").Text);
+            Assert.Equal("Invisible \"%UserName%\"", C<RadTextBox>(g, "txtInvisibleWM").Text);
             Assert.True(C<RadCheckBox>(g, "chkIsGuideLine").Checked);
             Tab(g, "pagImage", "WM_Image_02");
             AssertImage2Shown(g, png);

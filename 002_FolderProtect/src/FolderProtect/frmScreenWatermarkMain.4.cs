@@ -107,7 +107,7 @@ namespace FolderProtect
 				text += " \"isUsed\" : " + this.wm_data.isUsed + ", ";
 				text += " \"isGuideLine\" : " + this.wm_data.isGuideLine + ", ";
 				text += " \"AccountID\" : \"" + this.wm_data.AccountID + "\", ";
-				text += " \"InvisibleWM\" : \"" + this.wm_data.InvisibleWM + "\", ";
+				text += " \"InvisibleWM\" : \"" + clsCommon.main.ConvertToJSON(this.wm_data.InvisibleWM) + "\", ";
 
 				// Each layer's keys carry a Text01 to Text04 or Img01 to Img04 prefix. Only
 				// text-valued fields are quoted. The key names are what the reader depends on, and

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Data;
 
 namespace FolderProtect
 {
