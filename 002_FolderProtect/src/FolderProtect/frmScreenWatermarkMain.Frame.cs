@@ -5,7 +5,6 @@ using System.Net.NetworkInformation;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Data;
 
 namespace FolderProtect
 {
