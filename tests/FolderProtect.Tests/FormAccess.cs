@@ -1,9 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
 using Xunit;
+using G = clsGlobal.clsGlobal;
+using L = clsLang.clsLang;
 
 // The forms share one display and the program's static state, so the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -94,5 +99,55 @@ namespace FolderProtect.Tests
             string body = msg != null ? (string)msg.GetValue(f) : string.Join("\n", f.Controls.Cast<Control>().Select(c => c.Text));
             return f.Text + "\n" + body;
         }
+    }
+
+    /// <summary>
+    /// A test with the program's data folder and database in a temporary directory and the English
+    /// texts loaded. Afterwards the forms it opened are disposed, clsGlobal's and clsLang's fields
+    /// and the database file are put back, and the directory is removed.
+    /// </summary>
+    public abstract class ProgramDataTest : IDisposable
+    {
+        // The serial number the tests register.
+        protected const string Serial = "SN123-45678-90ABC-DEF01";
+        protected readonly string dir;
+        protected readonly List<Form> forms = new List<Form>();
+        readonly string prevDBFile = clsSQLite.clsSQLite.g_DBFile;
+        readonly Dictionary<FieldInfo, object> state = typeof(G).GetFields(BindingFlags.Public | BindingFlags.Static)
+            .Concat(typeof(L).GetFields(BindingFlags.Public | BindingFlags.Static)).Where(f => !f.IsLiteral && !f.IsInitOnly).ToDictionary(f => f, f => f.GetValue(null));
+
+        static ProgramDataTest()
+        {
+            // The English texts, so that each message is told apart (they are empty until loaded).
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language", "lang_en.ini");
+            typeof(L).GetMethod("GetString", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { JObject.Parse(File.ReadAllText(file, Encoding.Unicode)) });
+        }
+
+        /// <summary>The directory is named name-{guid}.</summary>
+        protected ProgramDataTest(string name)
+        {
+            dir = Path.Combine(Path.GetTempPath(), name + "-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            G.g_ProgramDataProdFolder = dir;
+            clsSQLite.clsSQLite.g_DBFile = Path.Combine(dir, "test.db");
+        }
+
+        public virtual void Dispose()
+        {
+            Modal.Stop();
+            forms.ForEach(f => f.Dispose());
+            foreach (var s in state) s.Key.SetValue(null, s.Value);
+            clsSQLite.clsSQLite.g_DBFile = prevDBFile;
+            Directory.Delete(dir, true);
+        }
+
+        protected frmScreenWatermarkMain NewForm()
+        {
+            var f = new frmScreenWatermarkMain(true);
+            forms.Add(f);
+            return f;
+        }
+
+        protected static T C<T>(Form f, string name) => FormAccess.Get<T>(f, name);
     }
 }

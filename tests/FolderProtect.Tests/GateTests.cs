@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Text;
 using System.Windows.Forms;
-using Newtonsoft.Json.Linq;
 using Telerik.WinControls.UI;
 using Xunit;
 using G = clsGlobal.clsGlobal;
@@ -20,39 +16,16 @@ namespace FolderProtect.Tests
     /// (tests/run-in-netns.sh). The '/guest' start is not tested: CheckPassword reads it from
     /// Environment.GetCommandLineArgs(), which a test cannot set.
     /// </summary>
-    public class GateTests : IDisposable
+    public class GateTests : ProgramDataTest
     {
-        const string Serial = "SN123-45678-90ABC-DEF01";
-        readonly string dir = Path.Combine(Path.GetTempPath(), "gate-" + Guid.NewGuid().ToString("N"));
-        readonly string prevDBFile = clsSQLite.clsSQLite.g_DBFile;
-        readonly Dictionary<FieldInfo, object> state = typeof(G).GetFields(BindingFlags.Public | BindingFlags.Static)
-            .Where(f => !f.IsLiteral && !f.IsInitOnly).ToDictionary(f => f, f => f.GetValue(null));
         // The message boxes the dialogs showed.
         readonly List<string> boxes = new List<string>();
 
-        static GateTests()
+        public GateTests() : base("gate")
         {
-            // The English texts, so that each message is told apart (they are empty until loaded).
-            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language", "lang_en.ini");
-            typeof(L).GetMethod("GetString", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { JObject.Parse(File.ReadAllText(file, Encoding.Unicode)) });
-        }
-
-        public GateTests()
-        {
-            Directory.CreateDirectory(dir);
-            G.g_ProgramDataProdFolder = dir;
-            clsSQLite.clsSQLite.g_DBFile = Path.Combine(dir, "test.db");
             // As at a first start: nothing registered, no password, not signed in.
             G.g_SerialNo = G.g_Password = G.g_PCRandomKey = G.g_EMail = "";
             G.g_IsGenuine = G.g_IsExpired = G.g_IsUnlimitedLicense = G.g_IsMaster = false;
-        }
-
-        public void Dispose()
-        {
-            Modal.Stop();
-            foreach (var s in state) s.Key.SetValue(null, s.Value);
-            clsSQLite.clsSQLite.g_DBFile = prevDBFile;
-            Directory.Delete(dir, true);
         }
 
         /// <summary>

@@ -1,8 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -18,21 +16,16 @@ namespace FolderProtect.Tests
     /// which here is the test host's folder; for each test that folder holds English and a
     /// language "Zed" (code zz) whose Apply button reads "Zz-Apply", and is removed afterwards.
     /// </summary>
-    public class OptionsTests : IDisposable
+    public class OptionsTests : ProgramDataTest
     {
         const string RunKey = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Run";
         const string LangKey = @"SOFTWARE\ScreenWatermark";
-        readonly string dir = Path.Combine(Path.GetTempPath(), "options-" + Guid.NewGuid().ToString("N"));
         readonly string langDir = Path.Combine(Application.StartupPath, "Language");
         readonly string langAside;
         readonly object prevLanguage = Registry.LocalMachine.CreateSubKey(LangKey).GetValue("Language");
-        readonly Dictionary<FieldInfo, object> texts = typeof(clsLang.clsLang).GetFields(BindingFlags.Public | BindingFlags.Static).ToDictionary(f => f, f => f.GetValue(null));
-        readonly List<Form> forms = new List<Form>();
 
-        public OptionsTests()
+        public OptionsTests() : base("options")
         {
-            Directory.CreateDirectory(dir);
-            clsGlobal.clsGlobal.g_ProgramDataProdFolder = dir;
             clsGlobal.clsGlobal.g_ProxyInfoFile = Path.Combine(dir, "ProxyInfo.json");
             clsGlobal.clsGlobal.g_IsMaster = true;
 
@@ -51,14 +44,11 @@ namespace FolderProtect.Tests
             clsLang.clsLang.GetLanguage();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            Modal.Stop();
-            forms.ForEach(f => f.Dispose());
-            Directory.Delete(dir, true);
+            base.Dispose();
             Directory.Delete(langDir, true);
             if (langAside != null) Directory.Move(langAside, langDir);
-            foreach (var t in texts) t.Key.SetValue(null, t.Value);
             if (prevLanguage != null) Registry.LocalMachine.CreateSubKey(LangKey).SetValue("Language", prevLanguage);
             else Registry.LocalMachine.CreateSubKey(LangKey).DeleteValue("Language", false);
             Registry.LocalMachine.CreateSubKey(RunKey).DeleteValue("ScreenWatermark", false);
@@ -68,13 +58,11 @@ namespace FolderProtect.Tests
         // A new main form with the Option page shown, as the page strip opens it.
         frmScreenWatermarkMain OpenOptions()
         {
-            var f = new frmScreenWatermarkMain(true);
-            forms.Add(f);
+            var f = NewForm();
             C<RadPageView>(f, "mainPage").SelectedPage = C<RadPageViewPage>(f, "mainPage_Option");
             return f;
         }
 
-        static T C<T>(Form f, string name) => FormAccess.Get<T>(f, name);
         static void Click(Form f, string handler) => FormAccess.Call(f, handler, null, EventArgs.Empty);
         // The argument Program reads as bStartAppAfterReboot.
         static readonly string StartupArg = (string)typeof(frmScreenWatermarkMain).Assembly.GetType("FolderProtect.Program").GetField("c_StartAfterRebootArg").GetValue(null);

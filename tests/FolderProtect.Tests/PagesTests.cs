@@ -1,11 +1,8 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Text;
 using System.Windows.Forms;
-using Newtonsoft.Json.Linq;
 using Telerik.WinControls.UI;
 using Xunit;
 using G = clsGlobal.clsGlobal;
@@ -18,46 +15,23 @@ namespace FolderProtect.Tests
     /// user, with the data folder and the database in a temporary directory. The licence calls
     /// reach the vendor server stand-in (tests/run-in-netns.sh).
     /// </summary>
-    public class PagesTests : IDisposable
+    public class PagesTests : ProgramDataTest
     {
-        readonly string dir = Path.Combine(Path.GetTempPath(), "pages-" + Guid.NewGuid().ToString("N"));
-        readonly List<Form> forms = new List<Form>();
-
-        static PagesTests()
+        public PagesTests() : base("pages")
         {
-            // The English texts, so that each message is told apart (they are empty until loaded).
-            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language", "lang_en.ini");
-            typeof(L).GetMethod("GetString", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { JObject.Parse(File.ReadAllText(file, Encoding.Unicode)) });
-        }
-
-        public PagesTests()
-        {
-            Directory.CreateDirectory(dir);
-            G.g_ProgramDataProdFolder = dir;
-            clsSQLite.clsSQLite.g_DBFile = Path.Combine(dir, "test.db");
             G.g_IsMaster = true;
-            G.g_SerialNo = "SN123-45678-90ABC-DEF01";
+            G.g_SerialNo = Serial;
             G.g_EMail = G.g_Link_LicenseKey = G.g_PayPage = "";
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             Modal.Stop();
             // A shown window is ended as the Exit page ends it, so that its pipe server stops.
             forms.Where(f => f.Visible).ToList().ForEach(f => FormAccess.Call(f, "cmdClose_Click", null, EventArgs.Empty));
-            forms.ForEach(f => f.Dispose());
-            G.g_SerialNo = G.g_EMail = G.g_Password = G.g_Link_LicenseKey = "";
-            Directory.Delete(dir, true);
+            base.Dispose();
         }
 
-        frmScreenWatermarkMain NewForm()
-        {
-            var f = new frmScreenWatermarkMain(true);
-            forms.Add(f);
-            return f;
-        }
-
-        static T C<T>(Form f, string name) => FormAccess.Get<T>(f, name);
         static void Text(Form f, string name, string text) => C<Control>(f, name).Text = text;
 
         // Clicks with every message box answered; gives the texts of the boxes shown.

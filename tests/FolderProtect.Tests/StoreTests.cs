@@ -22,28 +22,9 @@ namespace FolderProtect.Tests
     /// pipe server and the INI stand-in. The data folder and the database are in a temporary
     /// directory; clsGlobal and the texts are put back afterwards.
     /// </summary>
-    public class StoreTests : IDisposable
+    public class StoreTests : ProgramDataTest
     {
-        const string Serial = "SN123-45678-90ABC-DEF01";
-        readonly string dir = Path.Combine(Path.GetTempPath(), "store-" + Guid.NewGuid().ToString("N"));
-        readonly string prevDBFile = clsSQLite.clsSQLite.g_DBFile;
-        readonly Dictionary<FieldInfo, object> state = typeof(G).GetFields(BindingFlags.Public | BindingFlags.Static)
-            .Concat(typeof(L).GetFields(BindingFlags.Public | BindingFlags.Static)).Where(f => !f.IsLiteral && !f.IsInitOnly).ToDictionary(f => f, f => f.GetValue(null));
-
-        public StoreTests()
-        {
-            Directory.CreateDirectory(dir);
-            G.g_ProgramDataProdFolder = dir;
-            clsSQLite.clsSQLite.g_DBFile = Path.Combine(dir, "test.db");
-        }
-
-        public void Dispose()
-        {
-            Modal.Stop();
-            foreach (var s in state) s.Key.SetValue(null, s.Value);
-            clsSQLite.clsSQLite.g_DBFile = prevDBFile;
-            Directory.Delete(dir, true);
-        }
+        public StoreTests() : base("store") { }
 
         [Fact]
         public void ProductInformationStoredByUpdateProdInfoComesBack()

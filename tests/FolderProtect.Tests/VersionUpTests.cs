@@ -20,15 +20,13 @@ namespace FolderProtect.Tests
     /// the tests run as root, so clsGlobal reports an administrator and clsVersionUp calls
     /// MoveFileEx itself instead of asking the pipe.
     /// </summary>
-    public class VersionUpTests : IDisposable
+    public class VersionUpTests : ProgramDataTest
     {
         const int Port = 8766;
         // The program's own exe, a file of version 1.0.0.0 for the version method.
         static readonly string Exe = typeof(frmScreenWatermarkMain).Assembly.Location;
-        readonly string dir = Path.Combine(Path.GetTempPath(), "versionup-" + Guid.NewGuid().ToString("N"));
         readonly string name = "fp-versionup-" + Guid.NewGuid().ToString("N") + ".dll";
         readonly string prevProxy = Environment.GetEnvironmentVariable("http_proxy");
-        readonly string prevDownload = clsGlobal.clsGlobal.g_DownloadFolder;
         readonly List<string> requests = new List<string>();
         readonly Process server;
 
@@ -36,7 +34,7 @@ namespace FolderProtect.Tests
         string Served => Path.Combine(dir, "patch", name);
         string Local => Path.Combine(Application.StartupPath, name);
 
-        public VersionUpTests()
+        public VersionUpTests() : base("versionup")
         {
             Directory.CreateDirectory(Path.Combine(dir, "patch"));
             Directory.CreateDirectory(Download);
@@ -56,17 +54,15 @@ namespace FolderProtect.Tests
             Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + Port);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            Modal.Stop();
             Environment.SetEnvironmentVariable("http_proxy", prevProxy);
             server.Kill();
             server.WaitForExit();
             server.Dispose();
             File.Delete(Local);
-            Directory.Delete(dir, true);
-            clsGlobal.clsGlobal.g_DownloadFolder = prevDownload;
             V.g_IsVersionUpCompleted = false;
+            base.Dispose();
         }
 
         // The stand-in serves the file with this content; with a version it compares versions

@@ -15,34 +15,16 @@ namespace FolderProtect.Tests
     /// The watermark wizard (panCreate), driven from cmdCreate as the master user, with the
     /// product's data folder in a temporary directory.
     /// </summary>
-    public class WizardTests : IDisposable
+    public class WizardTests : ProgramDataTest
     {
         const string Xml1 = "<policy><line align=\"1\"><context><text val=\"One\"/></context></line></policy>";
         const string Xml2 = "<policy><line align=\"2\"><context><text val=\"Two\"/></context></line></policy>";
-        readonly string dir = Path.Combine(Path.GetTempPath(), "wizard-" + Guid.NewGuid().ToString("N"));
-        readonly List<Form> forms = new List<Form>();
 
-        public WizardTests()
+        public WizardTests() : base("wizard")
         {
-            Directory.CreateDirectory(dir);
-            clsGlobal.clsGlobal.g_ProgramDataProdFolder = dir;
             clsGlobal.clsGlobal.g_IsMaster = true;
             // A message box nobody expects is answered and shows up in Modal.Seen.
             Modal.Dismiss();
-        }
-
-        public void Dispose()
-        {
-            Modal.Stop();
-            forms.ForEach(f => f.Dispose());
-            Directory.Delete(dir, true);
-        }
-
-        frmScreenWatermarkMain NewForm()
-        {
-            var f = new frmScreenWatermarkMain(true);
-            forms.Add(f);
-            return f;
         }
 
         frmScreenWatermarkMain Open()
@@ -52,7 +34,6 @@ namespace FolderProtect.Tests
             return f;
         }
 
-        static T C<T>(Form f, string name) => FormAccess.Get<T>(f, name);
         static void Click(Form f, string handler) => FormAccess.Call(f, handler, null, EventArgs.Empty);
         static void Tab(Form f, string view, string page) => C<RadPageView>(f, view).SelectedPage = C<RadPageViewPage>(f, page);
         static void Spin(Form f, string name, int value) => C<RadSpinEditor>(f, name).Value = value;
