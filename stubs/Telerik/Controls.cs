@@ -66,12 +66,6 @@ namespace Telerik.WinControls.UI
 
     public class StateChangedEventArgs : EventArgs
     {
-        public StateChangedEventArgs(ToggleState toggleState)
-        {
-            ToggleState = toggleState;
-        }
-
-        public ToggleState ToggleState { get; }
     }
 
     /// <summary>
@@ -122,7 +116,7 @@ namespace Telerik.WinControls.UI
             if (ToggleState != reportedState)
             {
                 reportedState = ToggleState;
-                ToggleStateChanged?.Invoke(this, new StateChangedEventArgs(reportedState));
+                ToggleStateChanged?.Invoke(this, new StateChangedEventArgs());
             }
         }
 
@@ -169,7 +163,7 @@ namespace Telerik.WinControls.UI
         protected override void OnCheckedChanged(EventArgs e)
         {
             base.OnCheckedChanged(e);
-            ToggleStateChanged?.Invoke(this, new StateChangedEventArgs(ToggleState));
+            ToggleStateChanged?.Invoke(this, new StateChangedEventArgs());
         }
 
         void ISupportInitialize.BeginInit() { }
@@ -209,7 +203,7 @@ namespace Telerik.WinControls.UI
         void ISupportInitialize.EndInit() { }
     }
 
-    public enum MaskType { None, Standard }
+    public enum MaskType { Standard }
 
     public class RadMaskedEditBox : MaskedTextBox, ISupportInitialize
     {
@@ -306,17 +300,16 @@ namespace Telerik.WinControls.UI
 
         public new RadDropDownStyle DropDownStyle
         {
-            get { return base.DropDownStyle == ComboBoxStyle.DropDownList ? RadDropDownStyle.DropDownList : RadDropDownStyle.DropDown; }
-            set { base.DropDownStyle = value == RadDropDownStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown; }
+            set { base.DropDownStyle = ComboBoxStyle.DropDownList; }
         }
 
-        /// <summary>Raised when the selected index changes; Position is the new index.</summary>
+        /// <summary>Raised when the selected index changes.</summary>
         public new event PositionChangedEventHandler SelectedIndexChanged;
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
-            SelectedIndexChanged?.Invoke(this, new PositionChangedEventArgs(SelectedIndex));
+            SelectedIndexChanged?.Invoke(this, new PositionChangedEventArgs());
         }
 
         void ISupportInitialize.BeginInit() { }
@@ -356,7 +349,6 @@ namespace Telerik.WinControls.UI
     {
         public string ToolTipText { get; set; }
         public event EventHandler Click;
-        public void PerformClick() { Click?.Invoke(this, EventArgs.Empty); }
     }
 
     /// <summary>A button that drops down its menu items below itself when clicked.</summary>
@@ -413,11 +405,5 @@ namespace Telerik.WinControls.UI.Data
 
     public class PositionChangedEventArgs : EventArgs
     {
-        public PositionChangedEventArgs(int position)
-        {
-            Position = position;
-        }
-
-        public int Position { get; }
     }
 }

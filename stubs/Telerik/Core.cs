@@ -33,20 +33,16 @@ namespace Telerik.WinControls
     {
     }
 
-    public enum RadDropDownStyle { DropDown, DropDownList }
+    public enum RadDropDownStyle { DropDownList }
 
-    public enum DisplayStyle { ImageAndText, Image }
+    public enum DisplayStyle { Image }
 
-    /// <summary>A colour in hue, saturation and lightness.</summary>
+    /// <summary>A colour in hue, saturation and lightness; the standard colour dialog does not use it.</summary>
     public struct HslColor
     {
-        public double H { get; private set; }
-        public double S { get; private set; }
-        public double L { get; private set; }
-
         public static HslColor FromAhsl(double h, double s, double l)
         {
-            return new HslColor { H = h, S = s, L = l };
+            return new HslColor();
         }
     }
 
@@ -84,8 +80,8 @@ namespace Telerik.WinControls
 
 namespace Telerik.WinControls.Enumerations
 {
-    // Same order and values as System.Windows.Forms.CheckState, so the two cast into each other.
-    public enum ToggleState { Off, On, Indeterminate }
+    // On has the value of System.Windows.Forms.CheckState.Checked, so the two cast into each other.
+    public enum ToggleState { On = 1 }
 }
 
 namespace Telerik.WinControls.Themes

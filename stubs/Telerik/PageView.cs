@@ -12,15 +12,15 @@ namespace Telerik.WinControls.UI
 
     public enum StripViewItemAlignment { Near }
 
-    public enum StripViewItemFitMode { None, Shrink }
+    public enum StripViewItemFitMode { Shrink }
 
-    public enum StripViewAlignment { Top, Left }
+    public enum StripViewAlignment { Left }
 
-    public enum PageViewItemSizeMode { Individual, EqualSize }
+    public enum PageViewItemSizeMode { EqualSize }
 
     public enum PageViewContentOrientation { Auto, Horizontal }
 
-    public enum PageViewItemDragMode { None, Preview }
+    public enum PageViewItemDragMode { Preview }
 
     public class RadPageViewCancelEventArgs : CancelEventArgs
     {

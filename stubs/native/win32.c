@@ -4,10 +4,10 @@
  * It does the work for real where Linux can: INI files are read and written (in UTF-8, or in
  * UTF-16LE when the file starts with that BOM) and MoveFileEx renames files, at once even with
  * MOVEFILE_DELAY_UNTIL_REBOOT. Where only Windows can act it answers plainly: the foreground
- * window and the registry flush succeed without doing anything, and the volume name and serial
- * number are made from /etc/machine-id.
- * Functions taking strings come as ...W (UTF-16, CharSet.Unicode) and ...A (UTF-8, which is what
- * Mono passes for CharSet.Ansi and CharSet.Auto on Linux); Mono picks the one that fits.
+ * window and the registry flush succeed without doing anything, and the volume name is made
+ * from /etc/machine-id.
+ * Each function is exported under the name Mono binds for its DllImport's CharSet: ...W (UTF-16)
+ * for CharSet.Unicode, ...A (UTF-8, what Mono passes for CharSet.Auto on Linux) for RegOpenKeyEx.
  * Paths: a drive letter is dropped and backslashes become slashes.
  */
 #include <errno.h>
@@ -146,32 +146,12 @@ uint32_t GetPrivateProfileStringW(const wch *sec, const wch *key, const wch *def
     return n;
 }
 
-uint32_t GetPrivateProfileStringA(const char *sec, const char *key, const char *def, char *buf, uint32_t size, const char *file)
-{
-    char *r = ini_get(sec, key, def, file);
-    uint32_t n = strlen(r);
-    if (!size) n = 0;
-    else {
-        if (n >= size) n = size - 1;
-        while (n && ((unsigned char)r[n] & 0xC0) == 0x80) n--; /* do not split a UTF-8 sequence */
-        memcpy(buf, r, n);
-        buf[n] = 0;
-    }
-    free(r);
-    return n;
-}
-
 BOOL WritePrivateProfileStringW(const wch *sec, const wch *key, const wch *val, const wch *file)
 {
     char *a = u8(sec), *b = u8(key), *c = u8(val), *d = u8(file);
     BOOL ok = ini_set(a, b, c, d);
     free(a); free(b); free(c); free(d);
     return ok;
-}
-
-BOOL WritePrivateProfileStringA(const char *sec, const char *key, const char *val, const char *file)
-{
-    return ini_set(sec, key, val, file);
 }
 
 /* ---- MoveFileEx ---- */
@@ -215,8 +195,6 @@ BOOL MoveFileExW(const wch *from, const wch *to, uint32_t flags)
     return ok;
 }
 
-BOOL MoveFileExA(const char *from, const char *to, uint32_t flags) { return move(from, to, flags); }
-
 /* ---- Volume: made from the machine id ---- */
 
 /* the 32 hex digits of /etc/machine-id (zeros when there is none) */
@@ -247,56 +225,11 @@ BOOL GetVolumeNameForVolumeMountPointW(const wch *mount, wch *buf, uint32_t len)
     return 1;
 }
 
-BOOL GetVolumeNameForVolumeMountPointA(const char *mount, char *buf, uint32_t len)
-{
-    char v[64];
-    if ((uint32_t)volume_name(v) >= len) { errno = ERANGE; return 0; }
-    strcpy(buf, v);
-    return 1;
-}
-
-/* Serial number: the machine id's four 32-bit words xor-ed; no label and no file system name. */
-static BOOL volume_info(const char *root, uint32_t *serial, uint32_t *maxlen, uint32_t *flags)
-{
-    struct stat st;
-    char id[33], w[9] = "";
-    char *p = upath(root);
-    BOOL ok = !p || stat(*p ? p : "/", &st) == 0;
-    free(p);
-    if (!ok) return 0;
-    machine_id(id);
-    uint32_t s = 0;
-    for (int i = 0; i < 32; i += 8) { memcpy(w, id + i, 8); s ^= (uint32_t)strtoul(w, NULL, 16); }
-    if (serial) *serial = s;
-    if (maxlen) *maxlen = 255;
-    if (flags) *flags = 3; /* FILE_CASE_SENSITIVE_SEARCH | FILE_CASE_PRESERVED_NAMES */
-    return 1;
-}
-
-BOOL GetVolumeInformationW(const wch *root, wch *label, uint32_t labelSize, uint32_t *serial, uint32_t *maxlen, uint32_t *flags, wch *fs, uint32_t fsSize)
-{
-    char *r = u8(root);
-    BOOL ok = volume_info(r, serial, maxlen, flags);
-    free(r);
-    if (ok && label) w16(label, labelSize, "");
-    if (ok && fs) w16(fs, fsSize, "");
-    return ok;
-}
-
-BOOL GetVolumeInformationA(const char *root, char *label, uint32_t labelSize, uint32_t *serial, uint32_t *maxlen, uint32_t *flags, char *fs, uint32_t fsSize)
-{
-    BOOL ok = volume_info(root, serial, maxlen, flags);
-    if (ok && label && labelSize) *label = 0;
-    if (ok && fs && fsSize) *fs = 0;
-    return ok;
-}
-
 /* ---- Only Windows can act: plain answers ---- */
 
 BOOL SetForegroundWindow(void *hwnd) { return 1; }
 
 /* any key "opens" with a dummy handle; flushing and closing it succeed */
-int RegOpenKeyExW(int32_t hive, const wch *subKey, uint32_t options, int32_t sam, uintptr_t *result) { *result = 1; return 0; }
 int RegOpenKeyExA(int32_t hive, const char *subKey, uint32_t options, int32_t sam, uintptr_t *result) { *result = 1; return 0; }
 int RegFlushKey(uintptr_t key) { return 0; }
 int RegCloseKey(uintptr_t key) { return 0; }

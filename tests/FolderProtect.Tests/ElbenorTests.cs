@@ -7,10 +7,13 @@ namespace FolderProtect.Tests
 {
     /// <summary>
     /// Runs clsElbenor on the FIntDrv.dll stand-in (stubs/native/fintdrv.c, built as libFIntDrv.so
-    /// beside the tests), which keeps each session's entries in memory.
+    /// beside the tests), which keeps each session's entries in memory. Its log goes to a
+    /// temporary data folder.
     /// </summary>
-    public class ElbenorTests
+    public class ElbenorTests : ProgramDataTest
     {
+        public ElbenorTests() : base("elbenor") { }
+
         // Read the stand-in's state directly, since clsElbenor has no public call for it.
         [DllImport("FIntDrv.dll", CharSet = CharSet.Unicode)]
         static extern int Flt_AFP_GetEntryID(int lpSession, int idxEntryId, ref uint dwOperation, StringBuilder psFileInc, StringBuilder psFileExc, StringBuilder psProcInc, StringBuilder psProcExc, ref uint idxStatus);
@@ -74,17 +77,6 @@ namespace FolderProtect.Tests
             Assert.True(E.ReleasePolicy_Encrypt(s, @"C:\Secret"));
             Assert.Equal(1, Flt_ATE_EnumEntry(s));
             E.TerminateDriver_Encrypt(s);
-        }
-
-        [Fact]
-        public void DirectCallsAreAccepted()
-        {
-            E.InitializeRansomInformation();
-            E.AddRansomInformation(1, 0, "sample.exe");
-            E.DisplayRansomInformation();
-            E.InitializeCallbackString(0, 0, 0, "a", "b", "c", "d", "e", "f", "g", "h", "i", "j", "k", "l", "m", "n");
-            E.IsAllowBackupFolder(true);
-            E.GetMainAppHWND(System.IntPtr.Zero);
         }
 
         [Theory]

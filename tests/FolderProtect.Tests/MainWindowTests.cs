@@ -9,14 +9,17 @@ namespace FolderProtect.Tests
 {
     /// <summary>
     /// The main window's frame, opened as Program.Main opens it once the licence gate has let a
-    /// signed-in user through.
+    /// signed-in user through, on a temporary data folder.
     /// </summary>
-    public class MainWindowTests
+    public class MainWindowTests : ProgramDataTest
     {
-        static frmScreenWatermarkMain Open()
+        public MainWindowTests() : base("main") { }
+
+        frmScreenWatermarkMain Open()
         {
             clsGlobal.clsGlobal.g_IsMaster = true;
             frmScreenWatermarkMain f = new frmScreenWatermarkMain(false);
+            forms.Add(f);
             f.Show();
             Application.DoEvents();
             return f;
@@ -89,7 +92,6 @@ namespace FolderProtect.Tests
         public void NetworkChangeIsHandledOnUIThread()
         {
             frmScreenWatermarkMain f = Open();
-            bool bPrevChecked = clsGlobal.clsGlobal.g_IsCheckedRegister;
             try
             {
                 // Registered already: the register check's timer stops when it next runs.
@@ -103,11 +105,7 @@ namespace FolderProtect.Tests
                 PumpUntil(() => !tmr.Enabled);
                 Assert.False(tmr.Enabled);
             }
-            finally
-            {
-                clsGlobal.clsGlobal.g_IsCheckedRegister = bPrevChecked;
-                Exit(f);
-            }
+            finally { Exit(f); }
         }
     }
 }
