@@ -16,9 +16,9 @@ namespace FolderProtect.Tests
     /// clsLang.GetLanguage reading the language chosen in the registry from the Language folder.
     /// clsGlobal and the texts are put back afterwards.
     /// </summary>
-    public class LanguageTests : ProgramDataTest
+    public class StoreTests : ProgramDataTest
     {
-        public LanguageTests() : base("language") { }
+        public StoreTests() : base("store") { }
 
         [Fact]
         public void GetLanguageLoadsEnglishAndFallsBackToIt()
