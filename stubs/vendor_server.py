@@ -16,7 +16,7 @@ beside a file holds its 4-part version). State is kept in memory only.
 Nothing it serves passes the licence check: every licence endpoint refuses, and no serial or
 licence key is ever registered here.
 """
-import argparse, io, json, os, sys, zipfile
+import argparse, io, json, os, re, sys, zipfile
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import parse_qs, unquote, urlsplit
 
@@ -25,6 +25,7 @@ accounts = {}       # serial -> e-mail of a registered serial; nothing here regi
 languages = {}      # serial -> language code
 policies = {}       # licence key (first 8 chars) -> (policy file, policy time)
 versionup = {}      # licence key -> (IsAutoVersionUp, CurrentVersionNo)
+uploads = {}        # file name -> the bytes of the file last uploaded (multipart) under it
 
 # Every licence answer carries each field the client reads before ErrorCode, empty or zero.
 PRODUCT = {"ProdType": "", "IsExpired": 0, "UnixExpireDate": 0, "ExpireRemainDay": 0,
@@ -143,6 +144,12 @@ class Handler(BaseHTTPRequestHandler):
     def do_POST(self):
         path = self.route()
         body = self.rfile.read(int(self.headers.get("Content-Length") or 0))
+        if self.headers.get_content_type() == "multipart/form-data":
+            # Each file part: its headers, a blank line, its bytes and the CRLF before the boundary.
+            for part in body.split(b"--" + self.headers.get_param("boundary").encode())[1:-1]:
+                head, _, data = part.partition(b"\r\n\r\n")
+                uploads[re.search(rb'filename="([^"]+)"', head).group(1).decode()] = data[:-2]
+            return self.reply(200, b"", "text/plain")
         form = {k: v[0] for k, v in parse_qs(body.decode("utf-8", "replace"), keep_blank_values=True).items()}
         name = path[len("/prg/"):-len(".asp")] if path.startswith("/prg/") and path.endswith(".asp") else ""
         if name not in ROUTES:
@@ -151,6 +158,9 @@ class Handler(BaseHTTPRequestHandler):
 
     def do_GET(self):
         path = self.route()
+        name = path[len("/prg/"):] if path.startswith("/prg/") else ""
+        if name in uploads:
+            return self.reply(200, uploads[name], "application/octet-stream")
         files = {"/patch/%s.zip" % name: (name, file) for name, file, _ in patch_files()}
         if path not in files:
             return self.reply(404, b"not found", "text/plain")

@@ -70,33 +70,54 @@ namespace FolderProtect.Tests
         }
 
         [Fact]
-        public void AStoredSerialRefusedByTheServerLeadsToTheCheckForm()
+        public void AStoredSerialRefusedByTheServerOffersReRegistrationWithTheActivationKey()
         {
             G.g_SerialNo = Serial;
             R.UpdateProdInfo();
             G.g_SerialNo = "";
 
-            // Retry asks the server again and stays; Quit ends the start.
+            // No Continue; 'Register again' opens the registration with the activation key box,
+            // which refuses an empty key; the server refuses a typed one.
             string message = null;
-            bool stayed = false;
+            bool offered = true, key = false, stayed = false;
             Answer((typeof(frmRegisterCheck), f =>
             {
                 message = FormAccess.Get<RadLabel>(f, "lblMessage").Text;
-                Click(f, "cmdRetry");
+                offered = FormAccess.Get<RadButton>(f, "cmdContinue").Visible;
+                Click(f, "cmdReRegister");
+            }),
+            (typeof(frmRegisterInitial), f =>
+            {
+                key = FormAccess.Get<RadTextBox>(f, "txtActivationKey").Visible;
+                Enter(f, "txtSerialNo", Serial);
+                Click(f, "cmdRegister");
+                Enter(f, "txtActivationKey", "AK123");
+                Click(f, "cmdRegister");
                 stayed = Stays(f);
-                Click(f, "cmdQuit");
+                Click(f, "cmdCancel");
             }));
             Assert.False(R.CheckRegisterProduct());
             Assert.Equal(L.msg_register_wrong_serialno, message);
-            Assert.True(stayed);
-            Assert.Contains(L.msg_register_wrong_serialno, Assert.Single(boxes));
+            Assert.False(offered);
+            Assert.True(key && stayed);
+            Assert.Equal(2, boxes.Count);
+            Assert.Contains(L.msg_register_input_activatekey, boxes[0]);
+            Assert.Contains(L.msg_register_wrong_serialno, boxes[1]);
+        }
 
-            // 'Register again' opens the registration in activation mode.
-            bool activation = false;
-            Answer((typeof(frmRegisterCheck), f => Click(f, "cmdReRegister")),
-                   (typeof(frmRegisterInitial), f => { activation = FormAccess.Get<RadLabel>(f, "lblActivation").Visible; Click(f, "cmdCancel"); }));
-            Assert.False(R.CheckRegisterProduct());
-            Assert.True(activation);
+        [Fact]
+        public void ContinueIsOfferedOnlyForANormalLicenceThatHasNotExpired()
+        {
+            G.g_ExpireRemainDay = 12;
+            string message = null;
+            Answer((typeof(frmRegisterCheck), f =>
+            {
+                message = FormAccess.Get<RadLabel>(f, "lblMessage").Text;
+                Click(f, FormAccess.Get<RadButton>(f, "cmdContinue").Visible ? "cmdContinue" : "cmdQuit");
+            }));
+            Assert.Equal(DialogResult.OK, new frmRegisterCheck(R.RegisterType.Normal).ShowDialog());
+            Assert.Contains("12", message);
+            Assert.Equal(DialogResult.Cancel, new frmRegisterCheck(R.RegisterType.Expired).ShowDialog());
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
@@ -186,6 +187,35 @@ namespace FolderProtect.Tests
         {
             var f = NewForm();
             Assert.Contains(L.msg_export_to_server_desc_02, Click(f, "cmdExportToServer_Click"));
+        }
+
+        [Fact]
+        public void ExportToServerUploadsThePolicyInForceThenRecordsItsNameAndTime()
+        {
+            G.g_Link_LicenseKey = Guid.NewGuid().ToString("N");
+            var f = NewForm();
+            long t = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            Assert.Contains(L.msg_export_to_server_success, Click(f, "cmdExportToServer_Click"));
+            string name = "", time = "";
+            Assert.True(clsRegister.clsRegister.GetServerPolicyInfo(f, ref name, ref time));
+            Assert.Equal("ServerPolicy.json", name);
+            Assert.InRange(long.Parse(time), t, t + 60);
+            // What the stand-in (at the proxy's address) keeps is the file the program wrote.
+            Assert.Equal(File.ReadAllBytes(Path.Combine(dir, name)), new WebClient().DownloadData(Environment.GetEnvironmentVariable("http_proxy") + "/prg/" + name));
+        }
+
+        [Fact]
+        public void AFailedUploadRecordsNothingAndSaysSo()
+        {
+            G.g_Link_LicenseKey = Guid.NewGuid().ToString("N");
+            var f = NewForm();
+            string proxy = Environment.GetEnvironmentVariable("http_proxy"), name = "", time = "";
+            // Nothing listens on the discard port: the upload cannot reach the server.
+            Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:9");
+            try { Assert.Contains(L.msg_export_to_server_fail, Click(f, "cmdExportToServer_Click")); }
+            finally { Environment.SetEnvironmentVariable("http_proxy", proxy); }
+            Assert.Single(Modal.Seen);
+            Assert.False(clsRegister.clsRegister.GetServerPolicyInfo(f, ref name, ref time));
         }
 
         [Fact]

@@ -229,6 +229,18 @@ namespace FolderProtect.Tests
         }
 
         [Fact]
+        public void AHotkeyEditOnOtherIsDroppedByPrevThenCancel()
+        {
+            var f = Open();
+            for (int i = 0; i < 4; i++) Click(f, "cmdNext_Click");
+            C<RadDropDownList>(f, "cboHotKey").SelectedIndex = 7;
+            Click(f, "cmdPrev_Click");
+            Modal.Dismiss(DialogResult.Yes);
+            Click(f, "cmdCancel_Click");
+            Assert.False(File.Exists(Path.Combine(dir, "Option.ini")));
+        }
+
+        [Fact]
         public void PreviewHandsTheRendererTheJsonItWrote()
         {
             var f = Open();

@@ -6,15 +6,16 @@ using Telerik.WinControls.UI;
 namespace FolderProtect
 {
     /// <summary>
-    /// Shown by clsRegister when the register check of a stored serial fails. Retry runs the same
-    /// check again and gives OK only when it now passes; Register again gives Retry, on which
-    /// CheckRegisterProduct opens frmRegisterInitial("NeedActivation"); Quit gives Cancel.
+    /// Shown by clsRegister when the register check of a stored serial fails. Continue gives OK and
+    /// is offered only for a licence the server accepted (Normal) that has not expired; Register
+    /// again gives Retry, on which CheckRegisterProduct opens frmRegisterInitial("NeedActivation");
+    /// Quit gives Cancel.
     /// </summary>
     public class frmRegisterCheck : RadForm
     {
         private Panel panBottom;
         private RadLabel lblMessage;
-        private RadButton cmdRetry;
+        private RadButton cmdContinue;
         private RadButton cmdReRegister;
         private RadButton cmdQuit;
 
@@ -36,7 +37,8 @@ namespace FolderProtect
 
             this.Text = clsLang.clsLang.msg_register_window;
             lblMessage.Text = GetRegisterMessage(registerType);
-            cmdRetry.Text = clsLang.clsLang.msg_retry;
+            cmdContinue.Text = clsLang.clsLang.msg_ok;
+            cmdContinue.Visible = (registerType == clsRegister.clsRegister.RegisterType.Normal && clsGlobal.clsGlobal.g_IsExpired == false);
             cmdReRegister.Text = clsLang.clsLang.msg_reregister;
             cmdQuit.Text = clsLang.clsLang.msg_exit;
             clsCommon.main.CenterForm(this);
@@ -49,12 +51,12 @@ namespace FolderProtect
         private void InitializeComponent()
         {
             lblMessage = new RadLabel { AutoSize = false, Font = c_Font, Location = new Point(25, 20), Size = new Size(510, 90), TextAlignment = ContentAlignment.MiddleLeft };
-            cmdRetry = new RadButton { Font = c_Font, Location = new Point(149, 8), Size = new Size(120, 32), TabIndex = 0, ThemeName = "TelerikMetro" };
+            cmdContinue = new RadButton { Font = c_Font, Location = new Point(149, 8), Size = new Size(120, 32), TabIndex = 0, ThemeName = "TelerikMetro" };
             cmdReRegister = new RadButton { Font = c_Font, Location = new Point(283, 8), Size = new Size(120, 32), TabIndex = 1, ThemeName = "TelerikMetro" };
             cmdQuit = new RadButton { Font = c_Font, Location = new Point(417, 8), Size = new Size(120, 32), TabIndex = 2, ThemeName = "TelerikMetro" };
             panBottom = new Panel { Dock = DockStyle.Bottom, Height = 50 };
-            panBottom.Controls.AddRange(new Control[] { cmdRetry, cmdReRegister, cmdQuit });
-            cmdRetry.Click += new EventHandler(cmdRetry_Click);
+            panBottom.Controls.AddRange(new Control[] { cmdContinue, cmdReRegister, cmdQuit });
+            cmdContinue.Click += new EventHandler(cmdContinue_Click);
             cmdReRegister.Click += new EventHandler(cmdReRegister_Click);
             cmdQuit.Click += new EventHandler(cmdQuit_Click);
 
@@ -75,7 +77,7 @@ namespace FolderProtect
         /// <summary>
         /// The text for a failed register check or registration. Normal can reach here only from
         /// CheckRegister, when the server accepted the serial but the licence is an evaluation or
-        /// ends within 30 days.
+        /// ends within 30 days: the text then gives the days left.
         /// </summary>
         internal static string GetRegisterMessage(clsRegister.clsRegister.RegisterType registerType)
         {
@@ -87,35 +89,14 @@ namespace FolderProtect
                 case clsRegister.clsRegister.RegisterType.Error_DuplicateSerialNo: return clsLang.clsLang.msg_register_duplicate;
                 case clsRegister.clsRegister.RegisterType.Error_WrongReActivateKey: return clsLang.clsLang.msg_register_wrong_activatekey;
                 case clsRegister.clsRegister.RegisterType.Expired: return clsLang.clsLang.msg_register_expired;
-                default: return clsLang.clsLang.msg_register_expired_sooner;
+                default: return string.Format(clsLang.clsLang.msg_register_expired_sooner, clsGlobal.clsGlobal.g_ExpireRemainDay);
             }
         }
 
-        private void cmdRetry_Click(object sender, EventArgs e)
+        private void cmdContinue_Click(object sender, EventArgs e)
         {
-            cmdRetry.Enabled = false;
-            cmdReRegister.Enabled = false;
-            cmdQuit.Enabled = false;
-            System.Windows.Forms.Application.DoEvents();
-
-            // The same check CheckRegisterProduct ran; only the server's answer (or the stored
-            // state it falls back to offline) can pass it.
-            clsRegister.clsRegister.RegisterType retRegisterType = clsRegister.clsRegister.RegisterType.Normal;
-            bool bPassed = clsRegister.clsRegister.CheckRegister(ref retRegisterType);
-
-            cmdRetry.Enabled = true;
-            cmdReRegister.Enabled = true;
-            cmdQuit.Enabled = true;
-
-            if (bPassed)
-            {
-                DialogResult = DialogResult.OK;
-                this.Close();
-                return;
-            }
-
-            lblMessage.Text = GetRegisterMessage(retRegisterType);
-            clsCommon.main.ShowMyMessageBox(this, lblMessage.Text, MessageBoxButtons.OK, clsCommon.main.MessageType.Error);
+            DialogResult = DialogResult.OK;
+            this.Close();
         }
         private void cmdReRegister_Click(object sender, EventArgs e)
         {

@@ -290,9 +290,14 @@ namespace FolderProtect
             }
         }
 
+        // The file in the data folder that Export to server writes and uploads; the vendor server
+        // keeps it under its name, in the folder of sp_SetServerPolicyInfo.
+        private const string c_ServerPolicyFile = "ServerPolicy.json";
+        private const string c_PolicyUploadURL = "http://203.0.113.25/prg/UploadPolicyFile.asp";
+
         /// <summary>
-        /// Records the watermark in force (its file name, and now as its time) on the server for
-        /// the agents of the linked licence key. The code has no upload address for the file.
+        /// Uploads the watermark in force to the server and then records its file name, and now
+        /// as its time, for the agents of the linked licence key.
         /// </summary>
         private void cmdExportToServer_Click(object sender, EventArgs e)
         {
@@ -302,8 +307,13 @@ namespace FolderProtect
                 clsCommon.main.ShowMyMessageBox(this, clsLang.clsLang.msg_export_to_server_desc_02, MessageBoxButtons.OK, clsCommon.main.MessageType.Warning, "");
                 return;
             }
+            string szPolicyFile = Path.Combine(clsGlobal.clsGlobal.g_ProgramDataProdFolder, c_ServerPolicyFile);
+            if (WriteWatermarkFile(szPolicyFile) == false)
+            {
+                return;
+            }
             string szTime = DateTimeOffset.UtcNow.ToUnixTimeSeconds().ToString();
-            bool bRet = clsRegister.clsRegister.SetServerPolicyInfo(this, c_WatermarkFile, szTime);
+            bool bRet = clsWEB.clsWEB.uploadFile(c_PolicyUploadURL, szPolicyFile, 60, null) && clsRegister.clsRegister.SetServerPolicyInfo(this, c_ServerPolicyFile, szTime);
             clsCommon.main.ShowMyMessageBox(this, bRet ? clsLang.clsLang.msg_export_to_server_success : clsLang.clsLang.msg_export_to_server_fail, MessageBoxButtons.OK, bRet ? clsCommon.main.MessageType.Notify : clsCommon.main.MessageType.Error, "");
         }
 

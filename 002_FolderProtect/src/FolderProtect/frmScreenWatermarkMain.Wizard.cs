@@ -86,7 +86,7 @@ namespace FolderProtect
         }
 
         /// <summary>
-        /// Copies what the step shows into wm_data; the hotkey of Other goes to Option.ini.
+        /// Copies what the step shows into wm_data.
         /// </summary>
         private void SaveStep(int index)
         {
@@ -104,7 +104,6 @@ namespace FolderProtect
                 case c_Step_Other:
                     wm_data.isGuideLine = (chkIsGuideLine.Checked) ? 1 : 0;
                     wm_data.isUsed = (chkIsStartWatermark.Checked) ? 1 : 0;
-                    SaveHotKeyData();
                     break;
             }
         }
@@ -200,7 +199,8 @@ namespace FolderProtect
         }
 
         /// <summary>
-        /// Saves wm_data as the watermark in force and shows the final step.
+        /// Saves wm_data as the watermark in force, and the hotkey to Option.ini, and shows the
+        /// final step.
         /// </summary>
         private void ApplyWatermark()
         {
@@ -208,6 +208,7 @@ namespace FolderProtect
             {
                 return;
             }
+            SaveHotKeyData();
             lblFinalInfo.Text = clsLang.clsLang.msg_wm_complete;
             curPanelIndex = c_Step_Final;
             ShowPanel(curPanelIndex);

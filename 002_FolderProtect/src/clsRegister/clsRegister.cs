@@ -243,7 +243,7 @@ namespace clsRegister
             if (frm2.ShowDialog() == DialogResult.OK) return true;
             else return false;
         }
-        internal static bool CheckRegister(ref RegisterType retRegisterType)
+        private static bool CheckRegister(ref RegisterType retRegisterType)
         {
             string szSerialNo = clsGlobal.clsGlobal.g_SerialNo;
             string szDownloadName = "";
