@@ -320,7 +320,7 @@ namespace Telerik.WinControls.UI
     {
         public event EventHandler Click;
 
-        public void PerformClick()
+        internal void PerformClick()
         {
             Click?.Invoke(this, EventArgs.Empty);
         }
