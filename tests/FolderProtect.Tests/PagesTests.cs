@@ -168,6 +168,7 @@ namespace FolderProtect.Tests
             text2.SetValue(data, text);
             image3.SetValue(data, image);
             data.GetType().GetField("InvisibleWM").SetValue(data, "Invisible");
+            data.GetType().GetField("AccountID").SetValue(data, @"DOMAIN\user");
             FormAccess.Set(f, "wm_data", data);
 
             string file = Path.Combine(dir, "exported.json");
@@ -176,7 +177,7 @@ namespace FolderProtect.Tests
             Assert.Contains(L.msg_wm_complete, ClickWithFile(g, "cmdImport_Click", file));
 
             object imported = C<object>(g, "wm_data");
-            foreach (string name in new[] { "InvisibleWM", "wmText_01", "wmText_02", "wmText_03", "wmText_04", "wmImage_01", "wmImage_02", "wmImage_03", "wmImage_04" })
+            foreach (string name in new[] { "AccountID", "InvisibleWM", "wmText_01", "wmText_02", "wmText_03", "wmText_04", "wmImage_01", "wmImage_02", "wmImage_03", "wmImage_04" })
                 Assert.True(Equals(data.GetType().GetField(name).GetValue(data), imported.GetType().GetField(name).GetValue(imported)), name);
             // It is the watermark in force now.
             Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(Path.Combine(dir, "Watermark.json")));

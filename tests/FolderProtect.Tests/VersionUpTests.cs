@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
@@ -119,6 +121,30 @@ namespace FolderProtect.Tests
             else
             {
                 Assert.Equal(before, File.ReadAllBytes(Local));
+                Assert.Empty(Directory.GetFiles(Download));
+            }
+        }
+
+        // A reply that is not the list (here a web page) ends the check on the check's own
+        // thread, with nothing fetched, instead of ending the program.
+        [Fact]
+        public void AReplyThatIsNotAListEndsTheCheckWithNothingFetched()
+        {
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add("http://*:" + (Port + 1) + "/");
+                listener.Start();
+                new Thread(() =>
+                {
+                    byte[] page = Encoding.UTF8.GetBytes("<html>Service unavailable</html>");
+                    try { while (true) { var c = listener.GetContext(); c.Response.OutputStream.Write(page, 0, page.Length); c.Response.Close(); } }
+                    catch (HttpListenerException) { }
+                }) { IsBackground = true }.Start();
+                Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + (Port + 1));
+
+                V.CheckVersionUpThread("");
+
+                Assert.False(V.g_IsVersionUpCompleted);
                 Assert.Empty(Directory.GetFiles(Download));
             }
         }

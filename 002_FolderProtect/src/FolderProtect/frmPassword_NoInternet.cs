@@ -37,9 +37,9 @@ namespace FolderProtect
             this.Activate();
 
             InitializeComponent();
-            InitializeStep();
-            // Runs after ShowPanel, so the cmdNext text set here replaces the one ShowPanel set.
+            // Runs before ShowPanel, so the cmdNext text ShowPanel sets for the panel stays.
             InitializeLanguage();
+            InitializeStep();
             clsCommon.main.CenterForm(this);
         }
         private void InitializeStep()

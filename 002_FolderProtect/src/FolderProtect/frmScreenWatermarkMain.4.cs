@@ -106,7 +106,7 @@ namespace FolderProtect
 				text = "{";
 				text += " \"isUsed\" : " + this.wm_data.isUsed + ", ";
 				text += " \"isGuideLine\" : " + this.wm_data.isGuideLine + ", ";
-				text += " \"AccountID\" : \"" + this.wm_data.AccountID + "\", ";
+				text += " \"AccountID\" : \"" + clsCommon.main.ConvertToJSON(this.wm_data.AccountID) + "\", ";
 				text += " \"InvisibleWM\" : \"" + clsCommon.main.ConvertToJSON(this.wm_data.InvisibleWM) + "\", ";
 
 				// Each layer's keys carry a Text01 to Text04 or Img01 to Img04 prefix. Only

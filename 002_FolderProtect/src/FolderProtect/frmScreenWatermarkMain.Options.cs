@@ -40,9 +40,6 @@ namespace FolderProtect
             optNonUseProxy.IsChecked = clsWEB.clsWEB.g_IsUseProxy == (int)clsWEB.clsWEB.ProxyType.NonUseProxy;
             optUseCusomtProxy.IsChecked = clsWEB.clsWEB.g_IsUseProxy == (int)clsWEB.clsWEB.ProxyType.UseCusomtProxy;
             txtProxyIP.Text = clsWEB.clsWEB.g_ProxyIP;
-            // The designer's port range (0..128) is a placeholder.
-            intProxyPort.Minimum = 1;
-            intProxyPort.Maximum = 65535;
             intProxyPort.Value = clsWEB.clsWEB.g_ProxyPort;
             chkIsUseCredential.Checked = clsWEB.clsWEB.g_IsUseProxyAuthentication == 1;
             txtUserName.Text = clsWEB.clsWEB.g_ProxyUserName;

@@ -446,7 +446,7 @@ namespace FolderProtect
             this.intProxyPort.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.intProxyPort.Location = new System.Drawing.Point(318, 158);
             this.intProxyPort.Maximum = new decimal(new int[] {
-            128,
+            65535,
             0,
             0,
             0});

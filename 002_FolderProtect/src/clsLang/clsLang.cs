@@ -598,6 +598,7 @@ namespace clsLang
                 // code stays empty, and the path built below carries no code; when no such file
                 // exists, English is used.
                 frmSetLanguage.ShowDialog();
+                frmSetLanguage.Dispose();
 
                 comRegistry.main.MyRegistryGetValue(RegistryHive.LocalMachine, "SOFTWARE\\" + clsGlobal.clsGlobal.g_RegistryKey, "Language", ref refValue, RegistryValueKind.String);
                 if (refValue != null && refValue.ToString().Length > 0)

@@ -202,28 +202,36 @@ namespace clsVersionUp
                 return rb;
             }
 
-            JArray jrs = JArray.Parse(szReturnValue);
-            foreach (JObject jr in jrs)
+            try
             {
-                string szTemp = "";
-
-                szTemp = (string)jr.SelectToken("LocalPath");
-                szTemp = ReplacePath(szTemp);
-
-                gVersionUpList.Add(new GetVersionUpListType()
+                JArray jrs = JArray.Parse(szReturnValue);
+                foreach (JObject jr in jrs)
                 {
-                    szLocalPath = szTemp,
-                    szServerPath = (string)jr.SelectToken("ServerPath"),
-                    szPureFileName = (string)jr.SelectToken("FileName"),
-                    szTempFileName = "",
-                    szMethod = (string)jr.SelectToken("Method"),
-                    szVersionNo = (string)jr.SelectToken("VersionNo"),
-                    dwSize = (int)jr.SelectToken("Size"),
-                    dwIsExec = (int)jr.SelectToken("IsExec"),
-                    dwNeedMessage = (int)jr.SelectToken("NeedMessage"),
-                    bNeedDownload = false,
-                    bCompleteDownload = false
-                });
+                    string szTemp = "";
+
+                    szTemp = (string)jr.SelectToken("LocalPath");
+                    szTemp = ReplacePath(szTemp);
+
+                    gVersionUpList.Add(new GetVersionUpListType()
+                    {
+                        szLocalPath = szTemp,
+                        szServerPath = (string)jr.SelectToken("ServerPath"),
+                        szPureFileName = (string)jr.SelectToken("FileName"),
+                        szTempFileName = "",
+                        szMethod = (string)jr.SelectToken("Method"),
+                        szVersionNo = (string)jr.SelectToken("VersionNo"),
+                        dwSize = (int)jr.SelectToken("Size"),
+                        dwIsExec = (int)jr.SelectToken("IsExec"),
+                        dwNeedMessage = (int)jr.SelectToken("NeedMessage"),
+                        bNeedDownload = false,
+                        bCompleteDownload = false
+                    });
+                }
+            }
+            catch (Exception ex)
+            {
+                clsLog.main.WriteLogFile(string.Format("[Version] Invalid list on GetVersionupList Error={0}", ex.Message), clsLog.main.LogType.Error);
+                return false;
             }
 
             clsLog.main.WriteLogFile(string.Format("[Version] *** List Of Server List..."), clsLog.main.LogType.Error);
@@ -513,8 +521,10 @@ namespace clsVersionUp
         {
             try
             {
-                ZipFile zip = ZipFile.Read(szZipFileName);
-                zip.ExtractAll(szOutputDirectory, ExtractExistingFileAction.OverwriteSilently);
+                using (ZipFile zip = ZipFile.Read(szZipFileName))
+                {
+                    zip.ExtractAll(szOutputDirectory, ExtractExistingFileAction.OverwriteSilently);
+                }
 
                 return true;
             }

@@ -45,6 +45,7 @@ namespace clsWEB
         {
             int dwMaxCheckInterval = 20;
             int dwMaxTimeout = 50;
+            WebResponse response = null;
 
             TimeSpan tInterval = DateTime.Now - clsGlobal.clsGlobal.g_PrevWebConnectTime;
 
@@ -69,7 +70,7 @@ namespace clsWEB
                     var reqStream = request.GetRequestStream();
                     reqStream.Write(bytes, 0, bytes.Length);
                     reqStream.Close();
-                    var response = request.GetResponse();
+                    response = request.GetResponse();
                     clsLog.main.WriteLogFile(string.Format("[RALVAVEL] Status of GetDataFromWEB  [{0}] [{1}]", ((HttpWebResponse)response).StatusDescription, szURL), clsLog.main.LogType.Information);
 
                     var dataStream = response.GetResponseStream();
@@ -86,6 +87,7 @@ namespace clsWEB
                 }
                 catch (Exception)
                 {
+                    if (response != null) response.Close();
                 }
             }
 
@@ -105,7 +107,7 @@ namespace clsWEB
                 var reqStream = request.GetRequestStream();
                 reqStream.Write(bytes, 0, bytes.Length);
                 reqStream.Close();
-                var response = request.GetResponse();
+                response = request.GetResponse();
                 clsLog.main.WriteLogFile(string.Format("[RALVAVEL] Status of GetDataFromWEB  [{0}] [{1}]", ((HttpWebResponse)response).StatusDescription, szURL), clsLog.main.LogType.Information);
 
                 var dataStream = response.GetResponseStream();
@@ -122,6 +124,7 @@ namespace clsWEB
             }
             catch (Exception e)
             {
+                if (response != null) response.Close();
                 ErrorString = e.Message;
                
                 clsLog.main.WriteLogFile(string.Format("exception on GetDataFromWEB  Message=[{0}] [{1}]",e.Message, szURL), clsLog.main.LogType.Error);
@@ -173,6 +176,9 @@ namespace clsWEB
 				wc.DownloadProgressChanged += wc_DownloadProgressChanged;
                 wc.DownloadFileCompleted += wc_DownloadFileCompleted;
 
+                timeCur = DateTime.Now;
+                isDonwStatus = 0;
+
                 wc.DownloadFileAsync(
                     // Param1 = Link of file
                     new System.Uri(szURL),
@@ -180,9 +186,6 @@ namespace clsWEB
                     szLocalFile
                 );
 
-
-                timeCur = DateTime.Now;
-                isDonwStatus = 0;
 
                 while (true)
                 {
@@ -263,15 +266,15 @@ namespace clsWEB
                 wc.UploadProgressChanged += wc_UploadProgressChanged;
                 wc.UploadFileCompleted += wc_UploadFileCompleted;
 
+                timeCur = DateTime.Now;
+                isUpStatus = 0;
+
                 wc.UploadFileAsync(
                     new Uri(szURL),
                     "POST",
                     szLocalFile
                     );
 
-
-                timeCur = DateTime.Now;
-                isUpStatus = 0;
 
                 while (true)
                 {

@@ -235,9 +235,14 @@ namespace comRegistry
                     }
 
 
-                    regKey.DeleteSubKey(szLastKey);
-
-                    regKey.Close();
+                    try
+                    {
+                        regKey.DeleteSubKey(szLastKey);
+                    }
+                    finally
+                    {
+                        regKey.Close();
+                    }
 
                     MyRegistryFlushKey(regHive, szKey);
 
@@ -323,9 +328,14 @@ namespace comRegistry
                     }
                       
 
-                    regKey.DeleteValue(szName);
-
-                    regKey.Close();
+                    try
+                    {
+                        regKey.DeleteValue(szName);
+                    }
+                    finally
+                    {
+                        regKey.Close();
+                    }
 
                     MyRegistryFlushKey(regHive, szKey);
 
@@ -437,32 +447,35 @@ namespace comRegistry
 
             if (regHive == Microsoft.Win32.RegistryHive.LocalMachine)
             {
-                regKey = Registry.LocalMachine.OpenSubKey(szKey, true);
+                regKey = Registry.LocalMachine.OpenSubKey(szKey, false);
             }
             else if (regHive == Microsoft.Win32.RegistryHive.CurrentUser)
             {
-                regKey = Registry.CurrentUser.OpenSubKey(szKey, true);
+                regKey = Registry.CurrentUser.OpenSubKey(szKey, false);
             }
             else if (regHive == Microsoft.Win32.RegistryHive.ClassesRoot)
             {
-                regKey = Registry.ClassesRoot.OpenSubKey(szKey, true);
+                regKey = Registry.ClassesRoot.OpenSubKey(szKey, false);
 
             }
             else if (regHive == Microsoft.Win32.RegistryHive.CurrentConfig)
             {
-                regKey = Registry.CurrentConfig.OpenSubKey(szKey, true);
+                regKey = Registry.CurrentConfig.OpenSubKey(szKey, false);
 
             }
             else if (regHive == Microsoft.Win32.RegistryHive.Users)
             {
-                regKey = Registry.Users.OpenSubKey(szKey, true);
+                regKey = Registry.Users.OpenSubKey(szKey, false);
 
             }
 
             if (regKey == null) return false;
 
-            if (regKey.GetValue(szValue) != null) return true;
-            else return false;
+            using (regKey)
+            {
+                if (regKey.GetValue(szValue) != null) return true;
+                else return false;
+            }
         }
 
         public static bool SetMultiSZ(bool bSet,Microsoft.Win32.RegistryHive regHive, string szKey, string szName, string szValue)
@@ -507,8 +520,7 @@ namespace comRegistry
 
                         if (szList.Count() == 1)
                         {
-                            MyRegistryDeleteValue(regHive, szKey, szName);
-                            return true;
+                            return MyRegistryDeleteValue(regHive, szKey, szName);
                         }
 
                     }
@@ -536,9 +548,7 @@ namespace comRegistry
                     }
 
                     string[] valueArr = szList.ToArray();
-                    MyRegistrySetValue(regHive, szKey, szName, valueArr, RegistryValueKind.MultiString);
-
-                    dRet = true;
+                    dRet = MyRegistrySetValue(regHive, szKey, szName, valueArr, RegistryValueKind.MultiString);
                 }
                 else
                 {
