@@ -3,8 +3,7 @@ using System.Xml;
 namespace BannerDesigner.Core.DOM
 {
     /// <summary>
-    /// One styled run of text. Font and Text stay null when their elements are missing, and saving
-    /// then throws.
+    /// One styled run of text. Font and Text keep their defaults when their elements are missing.
     /// </summary>
     public class PolicyContext
     {
@@ -16,12 +15,23 @@ namespace BannerDesigner.Core.DOM
 
         public bool IsItalic{get;set;}
 
+        public PolicyContext()
+        {
+            Font = new PolicyFont();
+            Text = new PolicyText();
+        }
+
         /// <summary>
         /// b and i are presence-only flags, and their content is ignored. A later font or text
         /// element replaces an earlier one.
         /// </summary>
         internal void DoLoad(XmlReader reader)
         {
+            // A self-closing context has no end tag for the scan to stop at.
+            if (reader.IsEmptyElement)
+            {
+                return;
+            }
             reader.ForeachElement(KnownXmlTags.Context, (r) => 
             {
                 switch (r.Name)

@@ -35,7 +35,7 @@ namespace BannerDesigner.Core.DOM
         {
             try
             {
-                using (FileStream fs = new FileStream(filePath, FileMode.Open))
+                using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
                 {
                     return Create(fs);
                 }

@@ -39,10 +39,9 @@ namespace BannerDesigner.Core.DOM
                     case KnownXmlProperties.Font.Size: Size = r.ReadContentAsDouble(); break;
                     case KnownXmlProperties.Font.Color:
                         string inputColorValue = r.ReadContentAsString();
-                        // The match is not anchored, so six hex digits anywhere pass. However, the
-                        // parsing below always reads the first six characters and can throw on a
-                        // value like "#ff0000".
-                        if (!String.IsNullOrEmpty(inputColorValue) && (new System.Text.RegularExpressions.Regex("[01234567890abcdef]{6}", System.Text.RegularExpressions.RegexOptions.IgnoreCase).IsMatch(inputColorValue)))
+                        // Only a value of exactly six hex digits is read; any other value, such as
+                        // "#ff0000", keeps the default colour.
+                        if (!String.IsNullOrEmpty(inputColorValue) && (new System.Text.RegularExpressions.Regex("^[01234567890abcdef]{6}$", System.Text.RegularExpressions.RegexOptions.IgnoreCase).IsMatch(inputColorValue)))
                         {
                             int index = 0;
                             int r0 = int.Parse(inputColorValue.Substring(index, 2), System.Globalization.NumberStyles.HexNumber);
@@ -75,9 +74,9 @@ namespace BannerDesigner.Core.DOM
              * Write properties
              */
             writer.WriteAttributeString(KnownXmlProperties.Font.Name, FamilyName);
-            // Size uses the current culture, for example "10,5" in some locales, while
-            // ReadContentAsDouble expects invariant format.
-            writer.WriteAttributeString(KnownXmlProperties.Font.Size, Size.ToString());
+            // Size is written in the XML number form ("10.5" in every locale), which is what
+            // ReadContentAsDouble reads.
+            writer.WriteAttributeString(KnownXmlProperties.Font.Size, XmlConvert.ToString(Size));
             string color = String.Format("{0:X2}{1:X2}{2:X2}", Color.R, Color.G, Color.B);
             writer.WriteAttributeString(KnownXmlProperties.Font.Color, color);
             writer.WriteAttributeString(KnownXmlProperties.Font.Density, Density.ToString());

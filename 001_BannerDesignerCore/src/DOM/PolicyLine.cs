@@ -39,6 +39,8 @@ namespace BannerDesigner.Core.DOM
 
         internal void DoLoad(XmlReader reader)
         {
+            // Captured before the attributes are walked, as in PolicyFont.DoLoad.
+            var isEmpty = reader.IsEmptyElement;
             reader.ForeachAttribute((r) =>
             {
                 switch (r.Name)
@@ -49,6 +51,11 @@ namespace BannerDesigner.Core.DOM
                 }
                 return true;
             });
+            // A self-closing line has no contexts and no end tag for the scan to stop at.
+            if (isEmpty)
+            {
+                return;
+            }
 
             /*             
              * Looking for "context" elements into root element started

@@ -4,7 +4,7 @@ using System.Xml;
 namespace BannerDesigner.Core.DOM
 {
     /// <summary>
-    /// Value is null if the val attribute is absent, and DoSave then throws on Trim.
+    /// Value is null if the val attribute is absent, and DoSave then writes a single space.
     /// </summary>
     public class PolicyText
     {
@@ -39,7 +39,7 @@ namespace BannerDesigner.Core.DOM
             /*
              * Value:
              */
-            var value = Value.Trim();
+            var value = (Value ?? "").Trim();
             // An empty or whitespace-only value is written as a single space.
             if (string.IsNullOrEmpty(value))
             {

@@ -54,8 +54,8 @@ namespace BannerDesigner.Core.Extensions
 
 
         /// <summary>
-        /// Each context becomes one Run. Font and Text must be non-null here, or this throws;
-        /// PolicyContext.DoLoad leaves them null when the element is absent.
+        /// Each context becomes one Run. A context loaded without a font or text element has the
+        /// defaults of PolicyContext.
         /// </summary>
         private static void DoAppendLineContext(Paragraph p, PolicyContext context)
         {
@@ -144,10 +144,9 @@ namespace BannerDesigner.Core.Extensions
                             {
                                 //  font:
                                 writer.WriteStartElement(KnownXmlTags.Font);
-                                // FirstInline may be null for a paragraph with no inlines, in
-                                // which case the FontSize and later reads throw; only the
-                                // FontFamily access is guarded.
-                                var inline = p.Inlines.FirstInline;
+                                // A paragraph with no inlines has no FirstInline; its own
+                                // font, colour and style are written then.
+                                TextElement inline = (TextElement)p.Inlines.FirstInline ?? p;
                                 string fontFamilyName = null;
                                 try
                                 {
@@ -159,7 +158,7 @@ namespace BannerDesigner.Core.Extensions
                                     fontFamilyName = "Arial";
                                 }
                                 writer.WriteAttributeString(KnownXmlProperties.Font.Name, fontFamilyName);
-                                writer.WriteAttributeString(KnownXmlProperties.Font.Size, inline.FontSize.ToString());
+                                writer.WriteAttributeString(KnownXmlProperties.Font.Size, XmlConvert.ToString(inline.FontSize));
                                
                                 var foreground = inline.Foreground as System.Windows.Media.SolidColorBrush;
 
@@ -230,7 +229,7 @@ namespace BannerDesigner.Core.Extensions
                                         fontFamilyName = "Arial";
                                     }
                                     writer.WriteAttributeString(KnownXmlProperties.Font.Name, fontFamilyName);
-                                    writer.WriteAttributeString(KnownXmlProperties.Font.Size, inline.FontSize.ToString());
+                                    writer.WriteAttributeString(KnownXmlProperties.Font.Size, XmlConvert.ToString(inline.FontSize));
                                     var foreground = inline.Foreground as System.Windows.Media.SolidColorBrush;
 
                                     int density = 0;

@@ -528,7 +528,7 @@ namespace BannerDesigner.Core.Views
 
         public void ApplyZoom( int value )
         {
-            if ( value < 0 )
+            if ( value < 20 )
             {
                 value = 20;
             }
@@ -929,6 +929,9 @@ namespace BannerDesigner.Core.Views
         #endregion
 
         #region AvalonDock Workaround
+        [System.Runtime.InteropServices.DllImport( "gdi32.dll" )]
+        private static extern bool DeleteObject( IntPtr hObject );
+
         internal void TakeScreenshot()
         {
             // Any failure is swallowed and _bmp keeps whatever it held before, which may be an
@@ -962,7 +965,16 @@ namespace BannerDesigner.Core.Views
                         g.CopyFromScreen( ( int )pt0.X, ( int )pt0.Y, 0, 0, bmp.Size );
                     }
 
-                    _bmp = Imaging.CreateBitmapSourceFromHBitmap( bmp.GetHbitmap(), IntPtr.Zero, Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions() );
+                    IntPtr hBitmap = bmp.GetHbitmap();
+                    try
+                    {
+                        _bmp = Imaging.CreateBitmapSourceFromHBitmap( hBitmap, IntPtr.Zero, Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions() );
+                    }
+                    finally
+                    {
+                        // The bitmap source holds its own copy; the GDI bitmap is freed here.
+                        DeleteObject( hBitmap );
+                    }
                 }
             }
             catch
