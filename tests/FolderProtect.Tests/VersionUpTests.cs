@@ -138,7 +138,7 @@ namespace FolderProtect.Tests
                 {
                     byte[] page = Encoding.UTF8.GetBytes("<html>Service unavailable</html>");
                     try { while (true) { var c = listener.GetContext(); c.Response.OutputStream.Write(page, 0, page.Length); c.Response.Close(); } }
-                    catch (HttpListenerException) { }
+                    catch (Exception) { }
                 }) { IsBackground = true }.Start();
                 Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + (Port + 1));
 

@@ -608,16 +608,24 @@ namespace clsVersionUp
             string szMainVer = "";
             string szDownpath = "";
 
-            JArray jrs = JArray.Parse(szReturnValue);
-            foreach (JObject jr in jrs)
+            try
             {
-                dwIsAutoVersionUp = (int)jr.SelectToken("IsAutoVersionUp");
-                szCurVersionNo = (string)jr.SelectToken("CurrentVersionNo");
-                szMainVer = (string)jr.SelectToken("MainVersionNo");
-                szDownpath = (string)jr.SelectToken("PatchDownloadURL");
+                JArray jrs = JArray.Parse(szReturnValue);
+                foreach (JObject jr in jrs)
+                {
+                    dwIsAutoVersionUp = (int)jr.SelectToken("IsAutoVersionUp");
+                    szCurVersionNo = (string)jr.SelectToken("CurrentVersionNo");
+                    szMainVer = (string)jr.SelectToken("MainVersionNo");
+                    szDownpath = (string)jr.SelectToken("PatchDownloadURL");
 
-                cboCtrl.Items.Add(szMainVer);
-                cboCtrl.Items[cboCtrl.Items.Count - 1].Tag = szDownpath;       
+                    cboCtrl.Items.Add(szMainVer);
+                    cboCtrl.Items[cboCtrl.Items.Count - 1].Tag = szDownpath;       
+                }
+            }
+            catch (Exception ex)
+            {
+                clsLog.main.WriteLogFile(string.Format("[Version] Invalid list on GetVersionupListAndFillToList Error={0}", ex.Message), clsLog.main.LogType.Error);
+                return;
             }
 
             if (szCurVersionNo.Length > 0)
@@ -676,10 +684,17 @@ namespace clsVersionUp
                 return false;
             }
 
-            JObject jr = JObject.Parse(szReturnValue);
-            if ((int)jr.SelectToken("ErrorCode") == 0)
+            try
             {
-                return true;
+                JObject jr = JObject.Parse(szReturnValue);
+                if ((int)jr.SelectToken("ErrorCode") == 0)
+                {
+                    return true;
+                }
+            }
+            catch (Exception ex)
+            {
+                clsLog.main.WriteLogFile(string.Format("[Version] Invalid reply on SaveVersionInfo Error={0}", ex.Message), clsLog.main.LogType.Error);
             }
 
             return false;
