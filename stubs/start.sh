@@ -5,7 +5,7 @@
 # Arguments are handed to the program (/guest, /startup). Build first: dotnet build FolderProtect.sln
 set -euo pipefail
 cd "$(dirname "$0")/.."
-exe=002_FolderProtect/bin/Debug/net48/FolderProtect.exe
+exe=FolderProtect/bin/Debug/net48/FolderProtect.exe
 exec unshare -n bash -c '
     ip link set lo up
     python3 stubs/vendor_server.py --port 8765 --patch-dir "${PATCH_DIR:-$(mktemp -d)}" &

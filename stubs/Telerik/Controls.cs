@@ -1,6 +1,6 @@
 // Stand-in for the Telerik UI for WinForms controls: form, labels, buttons, toggles, text and
 // number editors, drop-down list and drop-down button. Written from the calls in
-// 002_FolderProtect; each control stands on the nearest System.Windows.Forms control.
+// FolderProtect; each control stands on the nearest System.Windows.Forms control.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

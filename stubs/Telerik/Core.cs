@@ -1,5 +1,5 @@
 // Stand-in for the Telerik UI for WinForms controls: the shared element, item, dialog, theme and
-// enum types. Written from the calls in 002_FolderProtect and built on System.Windows.Forms.
+// enum types. Written from the calls in FolderProtect and built on System.Windows.Forms.
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;

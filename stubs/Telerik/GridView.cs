@@ -1,5 +1,5 @@
 // Stand-in for the Telerik UI for WinForms grid (RadGridView, its template and columns). Written
-// from the calls in 002_FolderProtect and built on the System.Windows.Forms DataGridView.
+// from the calls in FolderProtect and built on the System.Windows.Forms DataGridView.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

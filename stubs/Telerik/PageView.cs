@@ -1,5 +1,5 @@
 // Stand-in for the Telerik UI for WinForms page view (RadPageView and its strip). Written from the
-// calls in 002_FolderProtect and built on the System.Windows.Forms TabControl.
+// calls in FolderProtect and built on the System.Windows.Forms TabControl.
 using System;
 using System.ComponentModel;
 using System.Drawing;
