@@ -39,10 +39,10 @@ namespace BannerDesigner.Core.Views
             // Assumes the control sits on a Form by the time it loads, since ParentForm is used
             // without a null check.
             this.ParentForm.Deactivate += OnFormDeactivated;
-            this.ParentForm.Activated += OnFromActivated;
+            this.ParentForm.Activated += OnFormActivated;
         }
 
-        void OnFromActivated( object sender, EventArgs e )
+        void OnFormActivated( object sender, EventArgs e )
         {
             _view.FixFocus( false );
         }
