@@ -85,7 +85,7 @@ namespace BannerDesigner.Core.Views
             this._hostElement.Name = "_hostElement";
             this._hostElement.Size = new System.Drawing.Size( 800, 600 );
             this._hostElement.TabIndex = 0;
-            this._hostElement.Child = ( System.Windows.UIElement ) this._view;
+            this._hostElement.Child = this._view;
             // 
             // BannerDesignerControl
             // 
