@@ -49,31 +49,31 @@ namespace BannerDesigner.Core.Views
                 "IsTextAlignLeft",
                 typeof( Boolean ),
                 typeof( BannerDesignerView ),
-                new PropertyMetadata( (Boolean)false ) );
+                new PropertyMetadata( false ) );
         public static readonly DependencyProperty IsTextAlignCenterProperty =
             DependencyProperty.Register(
                 "IsTextAlignCenter",
                 typeof( Boolean ),
                 typeof( BannerDesignerView ),
-                new PropertyMetadata( (Boolean)false ) );
+                new PropertyMetadata( false ) );
         public static readonly DependencyProperty IsTextAlignRightProperty =
             DependencyProperty.Register(
                 "IsTextAlignRight",
                 typeof( Boolean ),
                 typeof( BannerDesignerView ),
-                new PropertyMetadata( (Boolean)false ) );
+                new PropertyMetadata( false ) );
         public static readonly DependencyProperty IsTextBoldProperty =
             DependencyProperty.Register(
                 "IsTextBold",
                 typeof( Boolean ),
                 typeof( BannerDesignerView ),
-                new PropertyMetadata( (Boolean)false ) );
+                new PropertyMetadata( false ) );
         public static readonly DependencyProperty IsTextItalicProperty =
             DependencyProperty.Register(
                 "IsTextItalic",
                 typeof( Boolean ),
                 typeof( BannerDesignerView ),
-                new PropertyMetadata( (Boolean)false ) );
+                new PropertyMetadata( false ) );
         public static readonly DependencyProperty FontFamilyNameProperty =
             DependencyProperty.Register(
                 "FontFamilyName",
@@ -316,7 +316,7 @@ namespace BannerDesigner.Core.Views
             FlowDocument flowDoc = new FlowDocument();
 
             string fontFamily = "";
-            fontFamily = Drawing.SystemFonts.DefaultFont.Name.ToString();
+            fontFamily = Drawing.SystemFonts.DefaultFont.Name;
 
             // Falls back to Segoe UI if the system reports an empty default font name.
             if (fontFamily == "") 
@@ -477,7 +477,7 @@ namespace BannerDesigner.Core.Views
             int t = 255 - TransparencyConverter.ConvertTo( transparency );
 
             // by default
-            Color color = Color.FromArgb( ( byte )t, ( byte )0x00, ( byte )0x00, ( byte )0x00 );
+            Color color = Color.FromArgb( ( byte )t, 0x00, 0x00, 0x00 );
 
             // check previous color
             object prevValue = selection.GetPropertyValue( TextElement.ForegroundProperty );
@@ -673,7 +673,7 @@ namespace BannerDesigner.Core.Views
             object valueFontWeight = selection.GetPropertyValue( TextElement.FontWeightProperty );
             if ( valueFontWeight == DependencyProperty.UnsetValue )
             {
-                DoUpdateBoldUI( (Boolean?)null );
+                DoUpdateBoldUI( null );
             }
             else
             {
@@ -687,7 +687,7 @@ namespace BannerDesigner.Core.Views
             valueFontWeight = selection.GetPropertyValue( TextElement.FontStyleProperty );
             if ( valueFontWeight == DependencyProperty.UnsetValue )
             {
-                DoUpdateItalicUI( (Boolean?)null );
+                DoUpdateItalicUI( null );
             }
             else
             {
@@ -698,7 +698,7 @@ namespace BannerDesigner.Core.Views
             valueFontWeight = selection.GetPropertyValue( Block.TextAlignmentProperty );
             if ( valueFontWeight == DependencyProperty.UnsetValue )
             {
-                DoUpdateAlignmentUI( (TextAlignment?)null );
+                DoUpdateAlignmentUI( null );
             }
             else
             {
@@ -719,7 +719,7 @@ namespace BannerDesigner.Core.Views
             valueFontWeight = selection.GetPropertyValue( TextElement.FontSizeProperty );
             if ( valueFontWeight == DependencyProperty.UnsetValue )
             {
-                DoUpdateFontSizeUI( (double?)null );
+                DoUpdateFontSizeUI( null );
             }
             else
             {
