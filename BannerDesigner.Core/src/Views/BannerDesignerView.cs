@@ -332,10 +332,10 @@ namespace BannerDesigner.Core.Views
             int t = 70;
 
             // renormalize to Alpha
-            int ot = 255 - TransparencyConverter.ConvertTo( t );
+            int alpha = 255 - TransparencyConverter.ConvertTo( t );
             // Sets the editor's foreground, not the document's: red text whose alpha comes from a
             // transparency of 70.
-            Editor.Foreground = new SolidColorBrush( Color.FromArgb( ( byte ) ot, 0xFF, 0x00, 0x00 ) );
+            Editor.Foreground = new SolidColorBrush( Color.FromArgb( ( byte ) alpha, 0xFF, 0x00, 0x00 ) );
 
             // Scrolls to the top-left before swapping in the new document.
             _scrollViewer.ScrollToHome();
@@ -474,10 +474,10 @@ namespace BannerDesigner.Core.Views
             }
 
             // renormalize to Alpha
-            int t = 255 - TransparencyConverter.ConvertTo( transparency );
+            int alpha = 255 - TransparencyConverter.ConvertTo( transparency );
 
             // by default
-            Color color = Color.FromArgb( ( byte )t, 0x00, 0x00, 0x00 );
+            Color color = Color.FromArgb( ( byte )alpha, 0x00, 0x00, 0x00 );
 
             // check previous color
             object prevValue = selection.GetPropertyValue( TextElement.ForegroundProperty );
@@ -489,7 +489,7 @@ namespace BannerDesigner.Core.Views
                 if ( prevColor != null )
                 {
                     // keep RGB
-                    color = Color.FromArgb( ( byte )t, prevColor.Color.R, prevColor.Color.G, prevColor.Color.B );
+                    color = Color.FromArgb( ( byte )alpha, prevColor.Color.R, prevColor.Color.G, prevColor.Color.B );
                 }
             }
 
