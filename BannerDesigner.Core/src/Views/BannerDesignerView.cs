@@ -670,71 +670,71 @@ namespace BannerDesigner.Core.Views
                 return;
             }
 
-            object valueFontWeight = selection.GetPropertyValue( TextElement.FontWeightProperty );
-            if ( valueFontWeight == DependencyProperty.UnsetValue )
+            object value = selection.GetPropertyValue( TextElement.FontWeightProperty );
+            if ( value == DependencyProperty.UnsetValue )
             {
                 DoUpdateBoldUI( null );
             }
             else
             {
-                FontWeight fontWeight = ( FontWeight )valueFontWeight;
+                FontWeight fontWeight = ( FontWeight )value;
                 DoUpdateBoldUI(
                     fontWeight == FontWeights.Bold ||
                     fontWeight == FontWeights.ExtraBold ||
                     fontWeight == FontWeights.UltraBlack );
             }
 
-            valueFontWeight = selection.GetPropertyValue( TextElement.FontStyleProperty );
-            if ( valueFontWeight == DependencyProperty.UnsetValue )
+            value = selection.GetPropertyValue( TextElement.FontStyleProperty );
+            if ( value == DependencyProperty.UnsetValue )
             {
                 DoUpdateItalicUI( null );
             }
             else
             {
-                FontStyle fontStyle = ( FontStyle )valueFontWeight;
+                FontStyle fontStyle = ( FontStyle )value;
                 DoUpdateItalicUI( fontStyle == FontStyles.Italic );
             }
 
-            valueFontWeight = selection.GetPropertyValue( Block.TextAlignmentProperty );
-            if ( valueFontWeight == DependencyProperty.UnsetValue )
+            value = selection.GetPropertyValue( Block.TextAlignmentProperty );
+            if ( value == DependencyProperty.UnsetValue )
             {
                 DoUpdateAlignmentUI( null );
             }
             else
             {
-                DoUpdateAlignmentUI( (TextAlignment?)valueFontWeight );
+                DoUpdateAlignmentUI( (TextAlignment?)value );
             }
 
-            valueFontWeight = selection.GetPropertyValue( TextElement.FontFamilyProperty );
-            if ( valueFontWeight == DependencyProperty.UnsetValue )
+            value = selection.GetPropertyValue( TextElement.FontFamilyProperty );
+            if ( value == DependencyProperty.UnsetValue )
             {
                 DoUpdateFontFamilyNameUI( null );
             }
             else
             {
-                FontFamily fontFamily = ( FontFamily )valueFontWeight;
+                FontFamily fontFamily = ( FontFamily )value;
                 DoUpdateFontFamilyNameUI( fontFamily.Source );
             }
 
-            valueFontWeight = selection.GetPropertyValue( TextElement.FontSizeProperty );
-            if ( valueFontWeight == DependencyProperty.UnsetValue )
+            value = selection.GetPropertyValue( TextElement.FontSizeProperty );
+            if ( value == DependencyProperty.UnsetValue )
             {
                 DoUpdateFontSizeUI( null );
             }
             else
             {
-                double fontSize = ( double )valueFontWeight;
+                double fontSize = ( double )value;
                 DoUpdateFontSizeUI( fontSize );
             }
 
-            valueFontWeight = selection.GetPropertyValue( TextElement.ForegroundProperty );
-            if ( valueFontWeight == DependencyProperty.UnsetValue )
+            value = selection.GetPropertyValue( TextElement.ForegroundProperty );
+            if ( value == DependencyProperty.UnsetValue )
             {
                 DoUpdateFontColorUI( null );
             }
             else
             {
-                DoUpdateFontColorUI( ( Brush )valueFontWeight );
+                DoUpdateFontColorUI( ( Brush )value );
             }
             IsUpdatingUI = false;
         }
