@@ -885,7 +885,6 @@ namespace BannerDesigner.Core.Views
                     // are undone as a whole.
                     if ( textRange.Text.Length - maxLength == 1 )
                     {
-                        FlowDocument flowDoc = _editor.Document;
                         _editor.CaretPosition.DeleteTextInRun( -1 );
                     }
                     else
