@@ -44,12 +44,12 @@ namespace BannerDesigner.Core.DOM
                         if (!String.IsNullOrEmpty(inputColorValue) && (new System.Text.RegularExpressions.Regex("^[01234567890abcdef]{6}$", System.Text.RegularExpressions.RegexOptions.IgnoreCase).IsMatch(inputColorValue)))
                         {
                             int index = 0;
-                            int r0 = int.Parse(inputColorValue.Substring(index, 2), System.Globalization.NumberStyles.HexNumber);
+                            int red = int.Parse(inputColorValue.Substring(index, 2), System.Globalization.NumberStyles.HexNumber);
                             index += 2;
-                            int r1 = int.Parse(inputColorValue.Substring(index, 2), System.Globalization.NumberStyles.HexNumber);
+                            int green = int.Parse(inputColorValue.Substring(index, 2), System.Globalization.NumberStyles.HexNumber);
                             index += 2;
-                            int r2 = int.Parse(inputColorValue.Substring(index, 2), System.Globalization.NumberStyles.HexNumber);
-                            Color = Color.FromRgb((byte)r0, (byte)r1, (byte)r2);
+                            int blue = int.Parse(inputColorValue.Substring(index, 2), System.Globalization.NumberStyles.HexNumber);
+                            Color = Color.FromRgb((byte)red, (byte)green, (byte)blue);
                         }
                         break;
                     case KnownXmlProperties.Font.Density: Density = r.ReadContentAsInt(); break;
