@@ -14,7 +14,7 @@ namespace BannerDesigner.Core.Utilities
        /// </summary>
        public static int ConvertTo(int value)
        {
-           return TransparencyTable1[value];
+           return PercentToByteTable[value];
        }
 
        /// <summary>
@@ -23,14 +23,14 @@ namespace BannerDesigner.Core.Utilities
        /// </summary>
        public static int ConvertFrom(int value)
        {
-           return TransparencyTable2[value];
+           return ByteToPercentTable[value];
        }
 
        /// <summary>
        /// Keys must cover every integer 0..100 with no gaps, since ConvertTo indexes this table
        /// directly. Values rise monotonically from 0 to 255.
        /// </summary>
-       private static Dictionary<int, int> TransparencyTable1 = new Dictionary<int, int>()
+       private static Dictionary<int, int> PercentToByteTable = new Dictionary<int, int>()
         { 
             {0,0},
             {1,2},
@@ -140,7 +140,7 @@ namespace BannerDesigner.Core.Utilities
        /// Keys must cover every byte 0..255, since ConvertFrom is called with a Color.A byte.
        /// Several bytes share one result, so this is a many-to-one inverse of the first table.
        /// </summary>
-       private static Dictionary<int, int> TransparencyTable2 = new Dictionary<int, int>()
+       private static Dictionary<int, int> ByteToPercentTable = new Dictionary<int, int>()
         { 
             {0,0},
             {1,0},
