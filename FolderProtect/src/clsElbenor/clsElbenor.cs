@@ -15,7 +15,6 @@ namespace clsElbenor
     /// </summary>
     public class clsElbenor
     {
-        #region index of usd functions
         #region EnumNamedPipe
 
         /// <summary>
@@ -255,9 +254,7 @@ namespace clsElbenor
 
         public static int EnumEntryAFPDriver(int lpSession)
         {
-            int idxEntryCount = Flt_AFP_EnumEntry(lpSession);
-
-            return idxEntryCount;
+            return Flt_AFP_EnumEntry(lpSession);
         }
 
         public static int AddPolicy(int lpSession, UInt32 dwOperation, string sFileInc, string sFileExc, string sProcInc, string sProcExc, UInt32 iActive, bool isSaveToRegistry)
@@ -389,7 +386,6 @@ namespace clsElbenor
         }
 
 
-        #endregion
         #endregion
 
         #region variable to secure screenwm
