@@ -15,7 +15,7 @@ namespace clsElbenor
     /// </summary>
     public class clsElbenor
     {
-        #region EnumNamedPipe
+        #region AFP driver
 
         /// <summary>
         /// Bit flags combined with OR into the uint operation mask passed as dwOperation.
