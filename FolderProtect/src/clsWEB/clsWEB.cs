@@ -75,8 +75,7 @@ namespace clsWEB
 
                     var dataStream = response.GetResponseStream();
                     var reader = new StreamReader(dataStream);
-                    var reqString = reader.ReadToEnd();
-                    szRetData = reqString;
+                    szRetData = reader.ReadToEnd();
 
                    
                     reader.Close();
@@ -112,8 +111,7 @@ namespace clsWEB
 
                 var dataStream = response.GetResponseStream();
                 var reader = new StreamReader(dataStream);
-                var reqString = reader.ReadToEnd();
-                szRetData = reqString;
+                szRetData = reader.ReadToEnd();
 
                 reader.Close();
                 dataStream.Close();
