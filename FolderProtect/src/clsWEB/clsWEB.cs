@@ -62,8 +62,8 @@ namespace clsWEB
                     request.Method = "POST";
                     request.Credentials = CredentialCache.DefaultCredentials;
 				    request.Timeout = dwMaxTimeout;
-                    String jsonstring = HttpUtility.UrlPathEncode(szQuery1);
-                    byte[] bytes = System.Text.Encoding.UTF8.GetBytes(jsonstring);
+                    String encodedQuery = HttpUtility.UrlPathEncode(szQuery1);
+                    byte[] bytes = System.Text.Encoding.UTF8.GetBytes(encodedQuery);
                     request.ContentType = "application/x-www-form-urlencoded";
                     request.Proxy = WebRequest.GetSystemWebProxy();
                     request.ContentLength = bytes.Length;
@@ -98,8 +98,8 @@ namespace clsWEB
                 request.Method = "POST";
                 request.Credentials = CredentialCache.DefaultCredentials;
                 request.Timeout = dwTimeout;
-                String jsonstring = HttpUtility.UrlPathEncode(szQuery);
-                byte[] bytes = System.Text.Encoding.UTF8.GetBytes(jsonstring);
+                String encodedQuery = HttpUtility.UrlPathEncode(szQuery);
+                byte[] bytes = System.Text.Encoding.UTF8.GetBytes(encodedQuery);
                 request.ContentType = "application/x-www-form-urlencoded";
                 request.Proxy = WebRequest.GetSystemWebProxy();
                 request.ContentLength = bytes.Length;
