@@ -132,7 +132,7 @@ namespace clsWEB
             
         }
 
-        private static int isDonwStatus = 0;
+        private static int isDownStatus = 0;
 
         private static ProgressBar myProc = null;
         private static void wc_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
@@ -150,12 +150,12 @@ namespace clsWEB
         {
             if (e.Error == null)
             {
-                isDonwStatus = 1;
+                isDownStatus = 1;
 
             }
             else
             {
-                isDonwStatus = -1;
+                isDownStatus = -1;
             }
         }
 
@@ -175,7 +175,7 @@ namespace clsWEB
                 wc.DownloadFileCompleted += wc_DownloadFileCompleted;
 
                 timeCur = DateTime.Now;
-                isDonwStatus = 0;
+                isDownStatus = 0;
 
                 wc.DownloadFileAsync(
                     // Param1 = Link of file
@@ -187,7 +187,7 @@ namespace clsWEB
 
                 while (true)
                 {
-                    if (isDonwStatus != 0)
+                    if (isDownStatus != 0)
                     {
                         break;
                     }
@@ -206,7 +206,7 @@ namespace clsWEB
 
                 wc.CancelAsync();
 
-                if (isDonwStatus == 1)
+                if (isDownStatus == 1)
                 {
                     clsLog.main.WriteLogFile(string.Format("Download Finished on downloadFile URL={0} LocalFile={1}", szURL, szLocalFile), clsLog.main.LogType.Information);
                     return true;
