@@ -630,13 +630,13 @@ namespace clsVersionUp
 
             if (szCurVersionNo.Length > 0)
             {
-                int igs = 0;
-                for (igs = 0; igs < cboCtrl.Items.Count; igs++)
+                int i = 0;
+                for (i = 0; i < cboCtrl.Items.Count; i++)
                 {
-                    szMainVer = cboCtrl.Items[igs].Text;
+                    szMainVer = cboCtrl.Items[i].Text;
                     if (szCurVersionNo.Equals(szMainVer, StringComparison.InvariantCultureIgnoreCase) == true)
                     {
-                        cboCtrl.SelectedIndex = igs;
+                        cboCtrl.SelectedIndex = i;
                         return;
                     }
                 }
