@@ -185,7 +185,7 @@ namespace clsVersionUp
                                  + "&ServicePack=" + clsCommon.main.ConvertToDB(clsCommon.main.ConvertToASP(clsGlobal.clsGlobal.g_ver_ServicePack))
                                  + "&Version=" + clsCommon.main.ConvertToDB(clsCommon.main.ConvertToASP(clsGlobal.clsGlobal.g_ver_Version));
 
-            int dwtimeOut = 60000;
+            int dwtimeOut = clsWEB.clsWEB.g_DefaultInternetWaitingTime;
             string szReturnValue = "";
             string szDataValue = "";
 
@@ -589,7 +589,7 @@ namespace clsVersionUp
             string szPostData = "PC=" + dwProdClass.ToString()
                                  + "&LK=" + clsGlobal.clsGlobal.g_Link_LicenseKey;
            
-            int dwtimeOut = 60000;
+            int dwtimeOut = clsWEB.clsWEB.g_DefaultInternetWaitingTime;
             string szReturnValue = "";
             string szDataValue = "";
 
@@ -668,7 +668,7 @@ namespace clsVersionUp
                                  + "&IsVersionUp=" + (bIsAutoVersionUp == true ? "1" : "0")
                                  + "&VersionNo=" + szVersionNo;
 
-            int dwtimeOut = 60000;
+            int dwtimeOut = clsWEB.clsWEB.g_DefaultInternetWaitingTime;
             string szReturnValue = "";
             string szDataValue = "";
 
