@@ -430,11 +430,11 @@ namespace comRegistry
 
         private static bool RegistryFlush(Microsoft.Win32.RegistryHive regHive, string szKey)
         {
-            UIntPtr hWnd;
-            if (RegOpenKeyEx(regHive, szKey, 0, KEY_ALL_ACCESS, out hWnd) == 0)
+            UIntPtr hKey;
+            if (RegOpenKeyEx(regHive, szKey, 0, KEY_ALL_ACCESS, out hKey) == 0)
             {
-                RegFlushKey(hWnd);
-                RegCloseKey(hWnd);
+                RegFlushKey(hKey);
+                RegCloseKey(hKey);
                 return true;
             }
             return false;
