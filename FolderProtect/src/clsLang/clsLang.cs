@@ -656,9 +656,9 @@ namespace clsLang
 
                 // The message is hard-coded English because the localized texts are exactly what
                 // failed to load, and they may be empty, null or only partly replaced.
-                string strTemp = "Language file read failure.\n\nPlease choose another language.";
+                string strMsg = "Language file read failure.\n\nPlease choose another language.";
 
-                clsCommon.main.ShowMyMessageBox(null, strTemp, MessageBoxButtons.OK, clsCommon.main.MessageType.Error, "");
+                clsCommon.main.ShowMyMessageBox(null, strMsg, MessageBoxButtons.OK, clsCommon.main.MessageType.Error, "");
             }
         }
 
@@ -680,11 +680,11 @@ namespace clsLang
             // The read timeout is in milliseconds, so 60000 is 60 seconds.
             int nReadTimeout = 60000;
             string strResult = "";
-            string szTemp = "";
+            string szError = "";
 
             // Neither returned string is inspected, so a failed or timed-out request goes
             // unnoticed by callers and does not change what SetLanguage returns.
-            clsWEB.clsWEB.GetDataFromWEB(strURL, sendData, nReadTimeout, ref strResult, ref szTemp);
+            clsWEB.clsWEB.GetDataFromWEB(strURL, sendData, nReadTimeout, ref strResult, ref szError);
         }
 
         /// <summary>
