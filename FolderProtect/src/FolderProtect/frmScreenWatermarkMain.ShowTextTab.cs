@@ -35,9 +35,7 @@ namespace FolderProtect
                 // 2.Watermark Text
                 if (wm_data.wmText_01.wmText != null)
                 {
-                    // Only isUsed and wmText are read without the cast; every other field needs
-                    // the TypeWMText cast.
-                    this.SetXMLToRTFDesigner(rtfMain, ((TypeWMText)wm_data.wmText_01).wmText);
+                    this.SetXMLToRTFDesigner(rtfMain, wm_data.wmText_01.wmText);
                 }
                 else
                 {
@@ -47,14 +45,14 @@ namespace FolderProtect
                 }
 
                 // 3.Font Name
-                if (((TypeWMText)wm_data.wmText_01).wmTextFontName != null)
+                if (wm_data.wmText_01.wmTextFontName != null)
                 {
                     // Matching ignores case under the invariant culture, so "tahoma" selects
                     // "Tahoma", and the first match wins. A name not in the list leaves
                     // SelectedIndex as the previous tab set it.
                     for (int i = 0; i < cboFontList.Items.Count; i++)
                     {
-                        if (cboFontList.Items[i].Text.Equals(((TypeWMText)wm_data.wmText_01).wmTextFontName, StringComparison.InvariantCultureIgnoreCase) == true)
+                        if (cboFontList.Items[i].Text.Equals(wm_data.wmText_01.wmTextFontName, StringComparison.InvariantCultureIgnoreCase) == true)
                         {
                             cboFontList.SelectedIndex = i;
                             break;
@@ -90,12 +88,12 @@ namespace FolderProtect
                 }
 
                 // 4.Font Size
-                if (((TypeWMText)wm_data.wmText_01).wmTextFontSize >= intFontSize_Minimum &&
-                    ((TypeWMText)wm_data.wmText_01).wmTextFontSize <= intFontSize_Maximum)
+                if (wm_data.wmText_01.wmTextFontSize >= intFontSize_Minimum &&
+                    wm_data.wmText_01.wmTextFontSize <= intFontSize_Maximum)
                 {
                     // Bounds are inclusive on both ends. A stored size outside them is replaced by
                     // the default rather than passed to the control.
-                    intFontSize.Value = ((TypeWMText)wm_data.wmText_01).wmTextFontSize;
+                    intFontSize.Value = wm_data.wmText_01.wmTextFontSize;
                 }
                 else
                 {
@@ -103,7 +101,7 @@ namespace FolderProtect
                 }
 
                 // 6.Font Style
-                if (((TypeWMText)wm_data.wmText_01).wmTextStyle == 1 || ((TypeWMText)wm_data.wmText_01).wmTextStyle == 3)
+                if (wm_data.wmText_01.wmTextStyle == 1 || wm_data.wmText_01.wmTextStyle == 3)
                 {
                     // Style codes are 1 bold, 2 italic and 3 both; any other value clears both
                     // boxes. They line up with the FontStyle Bold (1) and Italic (2) flags, but
@@ -115,7 +113,7 @@ namespace FolderProtect
                 {
                     chkBold.Checked = false;
                 }
-                if (((TypeWMText)wm_data.wmText_01).wmTextStyle == 2 || ((TypeWMText)wm_data.wmText_01).wmTextStyle == 3)
+                if (wm_data.wmText_01.wmTextStyle == 2 || wm_data.wmText_01.wmTextStyle == 3)
                 {
                     chkItalic.Checked = true;
                 }
@@ -125,13 +123,13 @@ namespace FolderProtect
                 }
 
                 // 7.Font Color
-                if (((TypeWMText)wm_data.wmText_01).wmTextColor != 0)
+                if (wm_data.wmText_01.wmTextColor != 0)
                 {
                     // Color.FromArgb(int) reads the value as 0xAARRGGBB, alpha included. For
                     // example, 0xFF800000 is opaque (128, 0, 0), the same colour as the default
                     // below. Because 0 (transparent black) marks "unset", it can never come back
                     // as a chosen colour.
-                    cmdWMColor.BackColor = Color.FromArgb(((TypeWMText)wm_data.wmText_01).wmTextColor);
+                    cmdWMColor.BackColor = Color.FromArgb(wm_data.wmText_01.wmTextColor);
                 }
                 else
                 {
@@ -141,22 +139,22 @@ namespace FolderProtect
                 }
 
                 // 8.Position X, Position Y
-                if (((TypeWMText)wm_data.wmText_01).wmTextPosition_x >= intLeft_Minimum &&
-                    ((TypeWMText)wm_data.wmText_01).wmTextPosition_x <= intLeft_Maximum)
+                if (wm_data.wmText_01.wmTextPosition_x >= intLeft_Minimum &&
+                    wm_data.wmText_01.wmTextPosition_x <= intLeft_Maximum)
                 {
                     // X and Y are checked separately, so an out-of-range X resets only X and keeps
                     // a valid Y.
-                    intLeft.Value = ((TypeWMText)wm_data.wmText_01).wmTextPosition_x;
+                    intLeft.Value = wm_data.wmText_01.wmTextPosition_x;
                 }
                 else
                 {
                     intLeft.Value = intLeft_default;
                 }
 
-                if (((TypeWMText)wm_data.wmText_01).wmTextPosition_y >= intTop_Minimum &&
-                    ((TypeWMText)wm_data.wmText_01).wmTextPosition_y <= intTop_Maximum)
+                if (wm_data.wmText_01.wmTextPosition_y >= intTop_Minimum &&
+                    wm_data.wmText_01.wmTextPosition_y <= intTop_Maximum)
                 {
-                    intTop.Value = ((TypeWMText)wm_data.wmText_01).wmTextPosition_y;
+                    intTop.Value = wm_data.wmText_01.wmTextPosition_y;
                 }
                 else
                 {
@@ -164,11 +162,11 @@ namespace FolderProtect
                 }
 
                 // 9.Angle
-                if (((TypeWMText)wm_data.wmText_01).wmTextAngle >= intAngle_Minimum &&
-                    ((TypeWMText)wm_data.wmText_01).wmTextAngle <= intAngle_Maximum)
+                if (wm_data.wmText_01.wmTextAngle >= intAngle_Minimum &&
+                    wm_data.wmText_01.wmTextAngle <= intAngle_Maximum)
                 {
                     // Same inclusive check; an angle outside the limits falls back to the default.
-                    intAngle.Value = ((TypeWMText)wm_data.wmText_01).wmTextAngle;
+                    intAngle.Value = wm_data.wmText_01.wmTextAngle;
                 }
                 else
                 {
@@ -176,16 +174,16 @@ namespace FolderProtect
                 }
 
                 // 10.Position
-                this.setCboWMPosition(WatermarkType.Text, ((TypeWMText)wm_data.wmText_01).wmTextPosition);
+                this.setCboWMPosition(WatermarkType.Text, wm_data.wmText_01.wmTextPosition);
 
                 // 11.Transparency
-                if (((TypeWMText)wm_data.wmText_01).wmTextDensity >= intTransparent_Minimum &&
-                    ((TypeWMText)wm_data.wmText_01).wmTextDensity <= intTransparent_Maximum)
+                if (wm_data.wmText_01.wmTextDensity >= intTransparent_Minimum &&
+                    wm_data.wmText_01.wmTextDensity <= intTransparent_Maximum)
                 {
                     // The stored value is a density and the control shows transparency, so it is
                     // inverted: density 70 shows as 30. The range check tests the stored density
                     // before inversion.
-                    intTransparent.Value = 100 - ((TypeWMText)wm_data.wmText_01).wmTextDensity;
+                    intTransparent.Value = 100 - wm_data.wmText_01.wmTextDensity;
                 }
                 else
                 {
@@ -195,23 +193,23 @@ namespace FolderProtect
                 }
 
                 // 12.Justify
-                if (((TypeWMText)wm_data.wmText_01).wmTextAlign == 0)
+                if (wm_data.wmText_01.wmTextAlign == 0)
                 {
                     // Only 0, 1 and 2 are handled. Any other value leaves the radio buttons
                     // exactly as the previously shown tab set them.
                     optLeft.IsChecked = true;
                 }
-                else if (((TypeWMText)wm_data.wmText_01).wmTextAlign == 1)
+                else if (wm_data.wmText_01.wmTextAlign == 1)
                 {
                     optCenter.IsChecked = true;
                 }
-                else if (((TypeWMText)wm_data.wmText_01).wmTextAlign == 2)
+                else if (wm_data.wmText_01.wmTextAlign == 2)
                 {
                     optRight.IsChecked = true;
                 }
 
                 // 1.Display background box
-                if (((TypeWMText)wm_data.wmText_01).wmTextIsBoxUsed == 1)
+                if (wm_data.wmText_01.wmTextIsBoxUsed == 1)
                 {
                     chkIsUseBox.Checked = true; // 1.Yes
                 }
@@ -225,11 +223,11 @@ namespace FolderProtect
                 this.EnableDisableIsUseBox();
 
                 // 2.Display background box - Color
-                if (((TypeWMText)wm_data.wmText_01).wmTextBoxColor != 0)
+                if (wm_data.wmText_01.wmTextBoxColor != 0)
                 {
                     // Same packed-ARGB rule as the text colour: 0 means unset and selects the
                     // default.
-                    cmdBackgroundColorDisplay.BackColor = Color.FromArgb(((TypeWMText)wm_data.wmText_01).wmTextBoxColor);
+                    cmdBackgroundColorDisplay.BackColor = Color.FromArgb(wm_data.wmText_01.wmTextBoxColor);
                 }
                 else
                 {
@@ -237,13 +235,13 @@ namespace FolderProtect
                 }
 
                 // 3.Display background box - Transparency
-                if (((TypeWMText)wm_data.wmText_01).wmTextBoxTransparent >= intBackgroundTransparent_Minimum &&
-                    ((TypeWMText)wm_data.wmText_01).wmTextBoxTransparent <= intBackgroundTransparent_Maximum)
+                if (wm_data.wmText_01.wmTextBoxTransparent >= intBackgroundTransparent_Minimum &&
+                    wm_data.wmText_01.wmTextBoxTransparent <= intBackgroundTransparent_Maximum)
                 {
                     // Stored inverted like the text transparency: a stored 80 shows as 20. The
                     // range check tests the stored number, while the default is already in display
                     // terms.
-                    intBackgroundTransparent.Value = 100 - ((TypeWMText)wm_data.wmText_01).wmTextBoxTransparent;
+                    intBackgroundTransparent.Value = 100 - wm_data.wmText_01.wmTextBoxTransparent;
                 }
                 else
                 {
@@ -251,7 +249,7 @@ namespace FolderProtect
                 }
 
                 // 1.Display outline
-                if (((TypeWMText)wm_data.wmText_01).wmIsOutlineUsed == 1)
+                if (wm_data.wmText_01.wmIsOutlineUsed == 1)
                 {
                     chkIsUseOutline.Checked = true; // 1.Yes
                 }
@@ -264,10 +262,10 @@ namespace FolderProtect
                 this.EnableDisableIsUseOutline();
 
                 // 2.Outline Color
-                if (((TypeWMText)wm_data.wmText_01).wmOutlineColor != 0)
+                if (wm_data.wmText_01.wmOutlineColor != 0)
                 {
                     // A stored 0 falls back to the default, as with the other colours.
-                    cmdOutlineColorDisplay.BackColor = Color.FromArgb(((TypeWMText)wm_data.wmText_01).wmOutlineColor);
+                    cmdOutlineColorDisplay.BackColor = Color.FromArgb(wm_data.wmText_01.wmOutlineColor);
                 }
                 else
                 {
@@ -275,11 +273,11 @@ namespace FolderProtect
                 }
 
                 // 3.Outline - Transparency
-                if (((TypeWMText)wm_data.wmText_01).wmOutlineTransparent >= intOutlineTransparent_Minimum &&
-                    ((TypeWMText)wm_data.wmText_01).wmOutlineTransparent <= intOutlineTransparent_Maximum)
+                if (wm_data.wmText_01.wmOutlineTransparent >= intOutlineTransparent_Minimum &&
+                    wm_data.wmText_01.wmOutlineTransparent <= intOutlineTransparent_Maximum)
                 {
                     // Also inverted: a stored 25 shows as 75.
-                    intOutlineTransparent.Value = 100 - ((TypeWMText)wm_data.wmText_01).wmOutlineTransparent;
+                    intOutlineTransparent.Value = 100 - wm_data.wmText_01.wmOutlineTransparent;
                 }
                 else
                 {
@@ -287,11 +285,11 @@ namespace FolderProtect
                 }
 
                 // 4.Outline Width
-                if (((TypeWMText)wm_data.wmText_01).wmOutlineWidth >= intOutlineWidth_Minimum &&
-                    ((TypeWMText)wm_data.wmText_01).wmOutlineWidth <= intOutlineWidth_Maximum)
+                if (wm_data.wmText_01.wmOutlineWidth >= intOutlineWidth_Minimum &&
+                    wm_data.wmText_01.wmOutlineWidth <= intOutlineWidth_Maximum)
                 {
                     // Width is not inverted; it goes into the control unchanged when in range.
-                    intOutlineWidth.Value = ((TypeWMText)wm_data.wmText_01).wmOutlineWidth;
+                    intOutlineWidth.Value = wm_data.wmText_01.wmOutlineWidth;
                 }
                 else
                 {
@@ -299,7 +297,7 @@ namespace FolderProtect
                 }
 
                 // 1.Replicate WM
-                if (((TypeWMText)wm_data.wmText_01).wmRepeat == 1)
+                if (wm_data.wmText_01.wmRepeat == 1)
                 {
                     chkIsUseReplicate.Checked = true; // 1.Yes
                 }
@@ -312,11 +310,11 @@ namespace FolderProtect
                 this.EnableDisableIsUseReplicate();
 
                 // 2.Line Interval
-                if (((TypeWMText)wm_data.wmText_01).wmRepeatLineInt >= intReplicateInterval_Minimum &&
-                    ((TypeWMText)wm_data.wmText_01).wmRepeatLineInt <= intReplicateInterval_Maximum)
+                if (wm_data.wmText_01.wmRepeatLineInt >= intReplicateInterval_Minimum &&
+                    wm_data.wmText_01.wmRepeatLineInt <= intReplicateInterval_Maximum)
                 {
                     // Inclusive bounds, with the default for anything outside them.
-                    intReplicateInterval.Value = ((TypeWMText)wm_data.wmText_01).wmRepeatLineInt;
+                    intReplicateInterval.Value = wm_data.wmText_01.wmRepeatLineInt;
                 }
                 else
                 {
@@ -324,11 +322,11 @@ namespace FolderProtect
                 }
 
                 // 3.Replicating Count
-                if (((TypeWMText)wm_data.wmText_01).wmRepeatCount >= intReplicateCount_Minimum &&
-                    ((TypeWMText)wm_data.wmText_01).wmRepeatCount <= intReplicateCount_Maximum)
+                if (wm_data.wmText_01.wmRepeatCount >= intReplicateCount_Minimum &&
+                    wm_data.wmText_01.wmRepeatCount <= intReplicateCount_Maximum)
                 {
                     // Inclusive bounds, with the default for anything outside them.
-                    intReplicateCount.Value = ((TypeWMText)wm_data.wmText_01).wmRepeatCount;
+                    intReplicateCount.Value = wm_data.wmText_01.wmRepeatCount;
                 }
                 else
                 {
@@ -353,7 +351,7 @@ namespace FolderProtect
                 if (wm_data.wmText_02.wmText != null)
                 {
                     // A null text resets the designer, as in the first tab.
-                    this.SetXMLToRTFDesigner(rtfMain, ((TypeWMText)wm_data.wmText_02).wmText);
+                    this.SetXMLToRTFDesigner(rtfMain, wm_data.wmText_02.wmText);
                 }
                 else
                 {
@@ -361,13 +359,13 @@ namespace FolderProtect
                 }
 
                 // 3.Font Name
-                if (((TypeWMText)wm_data.wmText_02).wmTextFontName != null)
+                if (wm_data.wmText_02.wmTextFontName != null)
                 {
                     // Unlike the first tab, a null font name has no fallback here. The list keeps
                     // whatever font the previously shown tab selected.
                     for (int i = 0; i < cboFontList.Items.Count; i++)
                     {
-                        if (cboFontList.Items[i].Text.Equals(((TypeWMText)wm_data.wmText_02).wmTextFontName, StringComparison.InvariantCultureIgnoreCase) == true)
+                        if (cboFontList.Items[i].Text.Equals(wm_data.wmText_02.wmTextFontName, StringComparison.InvariantCultureIgnoreCase) == true)
                         {
                             cboFontList.SelectedIndex = i;
                             break;
@@ -376,10 +374,10 @@ namespace FolderProtect
                 }
 
                 // 4.Font Size
-                if (((TypeWMText)wm_data.wmText_02).wmTextFontSize >= intFontSize_Minimum &&
-                    ((TypeWMText)wm_data.wmText_02).wmTextFontSize <= intFontSize_Maximum)
+                if (wm_data.wmText_02.wmTextFontSize >= intFontSize_Minimum &&
+                    wm_data.wmText_02.wmTextFontSize <= intFontSize_Maximum)
                 {
-                    intFontSize.Value = ((TypeWMText)wm_data.wmText_02).wmTextFontSize;
+                    intFontSize.Value = wm_data.wmText_02.wmTextFontSize;
                 }
                 else
                 {
@@ -387,7 +385,7 @@ namespace FolderProtect
                 }
 
                 // 6.Font Style
-                if (((TypeWMText)wm_data.wmText_02).wmTextStyle == 1 || ((TypeWMText)wm_data.wmText_02).wmTextStyle == 3)
+                if (wm_data.wmText_02.wmTextStyle == 1 || wm_data.wmText_02.wmTextStyle == 3)
                 {
                     chkBold.Checked = true;
                 }
@@ -395,7 +393,7 @@ namespace FolderProtect
                 {
                     chkBold.Checked = false;
                 }
-                if (((TypeWMText)wm_data.wmText_02).wmTextStyle == 2 || ((TypeWMText)wm_data.wmText_02).wmTextStyle == 3)
+                if (wm_data.wmText_02.wmTextStyle == 2 || wm_data.wmText_02.wmTextStyle == 3)
                 {
                     chkItalic.Checked = true;
                 }
@@ -405,10 +403,10 @@ namespace FolderProtect
                 }
 
                 // 7.Font Color
-                if (((TypeWMText)wm_data.wmText_02).wmTextColor != 0)
+                if (wm_data.wmText_02.wmTextColor != 0)
                 {
                     // 0 is the unset marker here too and yields the opaque default.
-                    cmdWMColor.BackColor = Color.FromArgb(((TypeWMText)wm_data.wmText_02).wmTextColor);
+                    cmdWMColor.BackColor = Color.FromArgb(wm_data.wmText_02.wmTextColor);
                 }
                 else
                 {
@@ -416,20 +414,20 @@ namespace FolderProtect
                 }
 
                 // 8.Position X, Position Y
-                if (((TypeWMText)wm_data.wmText_02).wmTextPosition_x >= intLeft_Minimum &&
-                    ((TypeWMText)wm_data.wmText_02).wmTextPosition_x <= intLeft_Maximum)
+                if (wm_data.wmText_02.wmTextPosition_x >= intLeft_Minimum &&
+                    wm_data.wmText_02.wmTextPosition_x <= intLeft_Maximum)
                 {
-                    intLeft.Value = ((TypeWMText)wm_data.wmText_02).wmTextPosition_x;
+                    intLeft.Value = wm_data.wmText_02.wmTextPosition_x;
                 }
                 else
                 {
                     intLeft.Value = intLeft_default;
                 }
 
-                if (((TypeWMText)wm_data.wmText_02).wmTextPosition_y >= intTop_Minimum &&
-                    ((TypeWMText)wm_data.wmText_02).wmTextPosition_y <= intTop_Maximum)
+                if (wm_data.wmText_02.wmTextPosition_y >= intTop_Minimum &&
+                    wm_data.wmText_02.wmTextPosition_y <= intTop_Maximum)
                 {
-                    intTop.Value = ((TypeWMText)wm_data.wmText_02).wmTextPosition_y;
+                    intTop.Value = wm_data.wmText_02.wmTextPosition_y;
                 }
                 else
                 {
@@ -437,10 +435,10 @@ namespace FolderProtect
                 }
 
                 // 9.Angle
-                if (((TypeWMText)wm_data.wmText_02).wmTextAngle >= intAngle_Minimum &&
-                    ((TypeWMText)wm_data.wmText_02).wmTextAngle <= intAngle_Maximum)
+                if (wm_data.wmText_02.wmTextAngle >= intAngle_Minimum &&
+                    wm_data.wmText_02.wmTextAngle <= intAngle_Maximum)
                 {
-                    intAngle.Value = ((TypeWMText)wm_data.wmText_02).wmTextAngle;
+                    intAngle.Value = wm_data.wmText_02.wmTextAngle;
                 }
                 else
                 {
@@ -448,14 +446,14 @@ namespace FolderProtect
                 }
 
                 // 10.Position
-                this.setCboWMPosition(WatermarkType.Text, ((TypeWMText)wm_data.wmText_02).wmTextPosition);
+                this.setCboWMPosition(WatermarkType.Text, wm_data.wmText_02.wmTextPosition);
 
                 // 11.Transparency
-                if (((TypeWMText)wm_data.wmText_02).wmTextDensity >= intTransparent_Minimum &&
-                    ((TypeWMText)wm_data.wmText_02).wmTextDensity <= intTransparent_Maximum)
+                if (wm_data.wmText_02.wmTextDensity >= intTransparent_Minimum &&
+                    wm_data.wmText_02.wmTextDensity <= intTransparent_Maximum)
                 {
                     // Stored as a density and inverted on display, as in the first tab.
-                    intTransparent.Value = 100 - ((TypeWMText)wm_data.wmText_02).wmTextDensity;
+                    intTransparent.Value = 100 - wm_data.wmText_02.wmTextDensity;
                 }
                 else
                 {
@@ -463,22 +461,22 @@ namespace FolderProtect
                 }
 
                 // 12.Justify
-                if (((TypeWMText)wm_data.wmText_02).wmTextAlign == 0)
+                if (wm_data.wmText_02.wmTextAlign == 0)
                 {
                     // An align value outside 0 to 2 keeps the previous tab's radio selection.
                     optLeft.IsChecked = true;
                 }
-                else if (((TypeWMText)wm_data.wmText_02).wmTextAlign == 1)
+                else if (wm_data.wmText_02.wmTextAlign == 1)
                 {
                     optCenter.IsChecked = true;
                 }
-                else if (((TypeWMText)wm_data.wmText_02).wmTextAlign == 2)
+                else if (wm_data.wmText_02.wmTextAlign == 2)
                 {
                     optRight.IsChecked = true;
                 }
 
                 // 1.Display background box
-                if (((TypeWMText)wm_data.wmText_02).wmTextIsBoxUsed == 1)
+                if (wm_data.wmText_02.wmTextIsBoxUsed == 1)
                 {
                     chkIsUseBox.Checked = true; // 1.Yes
                 }
@@ -490,9 +488,9 @@ namespace FolderProtect
                 this.EnableDisableIsUseBox();
 
                 // 2.Display background box - Color
-                if (((TypeWMText)wm_data.wmText_02).wmTextBoxColor != 0)
+                if (wm_data.wmText_02.wmTextBoxColor != 0)
                 {
-                    cmdBackgroundColorDisplay.BackColor = Color.FromArgb(((TypeWMText)wm_data.wmText_02).wmTextBoxColor);
+                    cmdBackgroundColorDisplay.BackColor = Color.FromArgb(wm_data.wmText_02.wmTextBoxColor);
                 }
                 else
                 {
@@ -500,11 +498,11 @@ namespace FolderProtect
                 }
 
                 // 3.Display background box - Transparency
-                if (((TypeWMText)wm_data.wmText_02).wmTextBoxTransparent >= intBackgroundTransparent_Minimum &&
-                    ((TypeWMText)wm_data.wmText_02).wmTextBoxTransparent <= intBackgroundTransparent_Maximum)
+                if (wm_data.wmText_02.wmTextBoxTransparent >= intBackgroundTransparent_Minimum &&
+                    wm_data.wmText_02.wmTextBoxTransparent <= intBackgroundTransparent_Maximum)
                 {
                     // Inverted like the first tab's box transparency.
-                    intBackgroundTransparent.Value = 100 - ((TypeWMText)wm_data.wmText_02).wmTextBoxTransparent;
+                    intBackgroundTransparent.Value = 100 - wm_data.wmText_02.wmTextBoxTransparent;
                 }
                 else
                 {
@@ -512,7 +510,7 @@ namespace FolderProtect
                 }
 
                 // 1.Display outline
-                if (((TypeWMText)wm_data.wmText_02).wmIsOutlineUsed == 1)
+                if (wm_data.wmText_02.wmIsOutlineUsed == 1)
                 {
                     chkIsUseOutline.Checked = true; // 1.Yes
                 }
@@ -523,9 +521,9 @@ namespace FolderProtect
                 this.EnableDisableIsUseOutline();
 
                 // 2.Outline Color
-                if (((TypeWMText)wm_data.wmText_02).wmOutlineColor != 0)
+                if (wm_data.wmText_02.wmOutlineColor != 0)
                 {
-                    cmdOutlineColorDisplay.BackColor = Color.FromArgb(((TypeWMText)wm_data.wmText_02).wmOutlineColor);
+                    cmdOutlineColorDisplay.BackColor = Color.FromArgb(wm_data.wmText_02.wmOutlineColor);
                 }
                 else
                 {
@@ -533,11 +531,11 @@ namespace FolderProtect
                 }
 
                 // 3.Outline - Transparency
-                if (((TypeWMText)wm_data.wmText_02).wmOutlineTransparent >= intOutlineTransparent_Minimum &&
-                    ((TypeWMText)wm_data.wmText_02).wmOutlineTransparent <= intOutlineTransparent_Maximum)
+                if (wm_data.wmText_02.wmOutlineTransparent >= intOutlineTransparent_Minimum &&
+                    wm_data.wmText_02.wmOutlineTransparent <= intOutlineTransparent_Maximum)
                 {
                     // Inverted like the first tab's outline transparency.
-                    intOutlineTransparent.Value = 100 - ((TypeWMText)wm_data.wmText_02).wmOutlineTransparent;
+                    intOutlineTransparent.Value = 100 - wm_data.wmText_02.wmOutlineTransparent;
                 }
                 else
                 {
@@ -545,10 +543,10 @@ namespace FolderProtect
                 }
 
                 // 4.Outline Width
-                if (((TypeWMText)wm_data.wmText_02).wmOutlineWidth >= intOutlineWidth_Minimum &&
-                    ((TypeWMText)wm_data.wmText_02).wmOutlineWidth <= intOutlineWidth_Maximum)
+                if (wm_data.wmText_02.wmOutlineWidth >= intOutlineWidth_Minimum &&
+                    wm_data.wmText_02.wmOutlineWidth <= intOutlineWidth_Maximum)
                 {
-                    intOutlineWidth.Value = ((TypeWMText)wm_data.wmText_02).wmOutlineWidth;
+                    intOutlineWidth.Value = wm_data.wmText_02.wmOutlineWidth;
                 }
                 else
                 {
@@ -556,7 +554,7 @@ namespace FolderProtect
                 }
 
                 // 1.Replicate WM
-                if (((TypeWMText)wm_data.wmText_02).wmRepeat == 1)
+                if (wm_data.wmText_02.wmRepeat == 1)
                 {
                     chkIsUseReplicate.Checked = true; // 1.Yes
                 }
@@ -569,10 +567,10 @@ namespace FolderProtect
                 this.EnableDisableIsUseReplicate();
 
                 // 2.Line Interval
-                if (((TypeWMText)wm_data.wmText_02).wmRepeatLineInt >= intReplicateInterval_Minimum &&
-                    ((TypeWMText)wm_data.wmText_02).wmRepeatLineInt <= intReplicateInterval_Maximum)
+                if (wm_data.wmText_02.wmRepeatLineInt >= intReplicateInterval_Minimum &&
+                    wm_data.wmText_02.wmRepeatLineInt <= intReplicateInterval_Maximum)
                 {
-                    intReplicateInterval.Value = ((TypeWMText)wm_data.wmText_02).wmRepeatLineInt;
+                    intReplicateInterval.Value = wm_data.wmText_02.wmRepeatLineInt;
                 }
                 else
                 {
@@ -580,10 +578,10 @@ namespace FolderProtect
                 }
 
                 // 3.Replicating Count
-                if (((TypeWMText)wm_data.wmText_02).wmRepeatCount >= intReplicateCount_Minimum &&
-                    ((TypeWMText)wm_data.wmText_02).wmRepeatCount <= intReplicateCount_Maximum)
+                if (wm_data.wmText_02.wmRepeatCount >= intReplicateCount_Minimum &&
+                    wm_data.wmText_02.wmRepeatCount <= intReplicateCount_Maximum)
                 {
-                    intReplicateCount.Value = ((TypeWMText)wm_data.wmText_02).wmRepeatCount;
+                    intReplicateCount.Value = wm_data.wmText_02.wmRepeatCount;
                 }
                 else
                 {
@@ -607,7 +605,7 @@ namespace FolderProtect
                 // 2.Watermark Text
                 if (wm_data.wmText_03.wmText != null)
                 {
-                    this.SetXMLToRTFDesigner(rtfMain, ((TypeWMText)wm_data.wmText_03).wmText);
+                    this.SetXMLToRTFDesigner(rtfMain, wm_data.wmText_03.wmText);
                 }
                 else
                 {
@@ -615,12 +613,12 @@ namespace FolderProtect
                 }
 
                 // 3.Font Name
-                if (((TypeWMText)wm_data.wmText_03).wmTextFontName != null)
+                if (wm_data.wmText_03.wmTextFontName != null)
                 {
                     // No fallback for a null font name; the previous selection stays.
                     for (int i = 0; i < cboFontList.Items.Count; i++)
                     {
-                        if (cboFontList.Items[i].Text.Equals(((TypeWMText)wm_data.wmText_03).wmTextFontName, StringComparison.InvariantCultureIgnoreCase) == true)
+                        if (cboFontList.Items[i].Text.Equals(wm_data.wmText_03.wmTextFontName, StringComparison.InvariantCultureIgnoreCase) == true)
                         {
                             cboFontList.SelectedIndex = i;
                             break;
@@ -629,10 +627,10 @@ namespace FolderProtect
                 }
 
                 // 4.Font Size
-                if (((TypeWMText)wm_data.wmText_03).wmTextFontSize >= intFontSize_Minimum &&
-                    ((TypeWMText)wm_data.wmText_03).wmTextFontSize <= intFontSize_Maximum)
+                if (wm_data.wmText_03.wmTextFontSize >= intFontSize_Minimum &&
+                    wm_data.wmText_03.wmTextFontSize <= intFontSize_Maximum)
                 {
-                    intFontSize.Value = ((TypeWMText)wm_data.wmText_03).wmTextFontSize;
+                    intFontSize.Value = wm_data.wmText_03.wmTextFontSize;
                 }
                 else
                 {
@@ -640,7 +638,7 @@ namespace FolderProtect
                 }
 
                 // 6.Font Style
-                if (((TypeWMText)wm_data.wmText_03).wmTextStyle == 1 || ((TypeWMText)wm_data.wmText_03).wmTextStyle == 3)
+                if (wm_data.wmText_03.wmTextStyle == 1 || wm_data.wmText_03.wmTextStyle == 3)
                 {
                     chkBold.Checked = true;
                 }
@@ -648,7 +646,7 @@ namespace FolderProtect
                 {
                     chkBold.Checked = false;
                 }
-                if (((TypeWMText)wm_data.wmText_03).wmTextStyle == 2 || ((TypeWMText)wm_data.wmText_03).wmTextStyle == 3)
+                if (wm_data.wmText_03.wmTextStyle == 2 || wm_data.wmText_03.wmTextStyle == 3)
                 {
                     chkItalic.Checked = true;
                 }
@@ -658,10 +656,10 @@ namespace FolderProtect
                 }
 
                 // 7.Font Color
-                if (((TypeWMText)wm_data.wmText_03).wmTextColor != 0)
+                if (wm_data.wmText_03.wmTextColor != 0)
                 {
                     // 0 is the unset marker here too.
-                    cmdWMColor.BackColor = Color.FromArgb(((TypeWMText)wm_data.wmText_03).wmTextColor);
+                    cmdWMColor.BackColor = Color.FromArgb(wm_data.wmText_03.wmTextColor);
                 }
                 else
                 {
@@ -669,20 +667,20 @@ namespace FolderProtect
                 }
 
                 // 8.Position X, Position Y
-                if (((TypeWMText)wm_data.wmText_03).wmTextPosition_x >= intLeft_Minimum &&
-                    ((TypeWMText)wm_data.wmText_03).wmTextPosition_x <= intLeft_Maximum)
+                if (wm_data.wmText_03.wmTextPosition_x >= intLeft_Minimum &&
+                    wm_data.wmText_03.wmTextPosition_x <= intLeft_Maximum)
                 {
-                    intLeft.Value = ((TypeWMText)wm_data.wmText_03).wmTextPosition_x;
+                    intLeft.Value = wm_data.wmText_03.wmTextPosition_x;
                 }
                 else
                 {
                     intLeft.Value = intLeft_default;
                 }
 
-                if (((TypeWMText)wm_data.wmText_03).wmTextPosition_y >= intTop_Minimum &&
-                    ((TypeWMText)wm_data.wmText_03).wmTextPosition_y <= intTop_Maximum)
+                if (wm_data.wmText_03.wmTextPosition_y >= intTop_Minimum &&
+                    wm_data.wmText_03.wmTextPosition_y <= intTop_Maximum)
                 {
-                    intTop.Value = ((TypeWMText)wm_data.wmText_03).wmTextPosition_y;
+                    intTop.Value = wm_data.wmText_03.wmTextPosition_y;
                 }
                 else
                 {
@@ -690,10 +688,10 @@ namespace FolderProtect
                 }
 
                 // 9.Angle
-                if (((TypeWMText)wm_data.wmText_03).wmTextAngle >= intAngle_Minimum &&
-                    ((TypeWMText)wm_data.wmText_03).wmTextAngle <= intAngle_Maximum)
+                if (wm_data.wmText_03.wmTextAngle >= intAngle_Minimum &&
+                    wm_data.wmText_03.wmTextAngle <= intAngle_Maximum)
                 {
-                    intAngle.Value = ((TypeWMText)wm_data.wmText_03).wmTextAngle;
+                    intAngle.Value = wm_data.wmText_03.wmTextAngle;
                 }
                 else
                 {
@@ -701,14 +699,14 @@ namespace FolderProtect
                 }
 
                 // 10.Position
-                this.setCboWMPosition(WatermarkType.Text, ((TypeWMText)wm_data.wmText_03).wmTextPosition);
+                this.setCboWMPosition(WatermarkType.Text, wm_data.wmText_03.wmTextPosition);
 
                 // 11.Transparency
-                if (((TypeWMText)wm_data.wmText_03).wmTextDensity >= intTransparent_Minimum &&
-                    ((TypeWMText)wm_data.wmText_03).wmTextDensity <= intTransparent_Maximum)
+                if (wm_data.wmText_03.wmTextDensity >= intTransparent_Minimum &&
+                    wm_data.wmText_03.wmTextDensity <= intTransparent_Maximum)
                 {
                     // Stored as a density and inverted on display.
-                    intTransparent.Value = 100 - ((TypeWMText)wm_data.wmText_03).wmTextDensity;
+                    intTransparent.Value = 100 - wm_data.wmText_03.wmTextDensity;
                 }
                 else
                 {
@@ -716,22 +714,22 @@ namespace FolderProtect
                 }
 
                 // 12.Justify
-                if (((TypeWMText)wm_data.wmText_03).wmTextAlign == 0)
+                if (wm_data.wmText_03.wmTextAlign == 0)
                 {
                     // An align value outside 0 to 2 keeps the previous radio selection.
                     optLeft.IsChecked = true;
                 }
-                else if (((TypeWMText)wm_data.wmText_03).wmTextAlign == 1)
+                else if (wm_data.wmText_03.wmTextAlign == 1)
                 {
                     optCenter.IsChecked = true;
                 }
-                else if (((TypeWMText)wm_data.wmText_03).wmTextAlign == 2)
+                else if (wm_data.wmText_03.wmTextAlign == 2)
                 {
                     optRight.IsChecked = true;
                 }
 
                 // 1.Display background box
-                if (((TypeWMText)wm_data.wmText_03).wmTextIsBoxUsed == 1)
+                if (wm_data.wmText_03.wmTextIsBoxUsed == 1)
                 {
                     chkIsUseBox.Checked = true; // 1.Yes
                 }
@@ -742,9 +740,9 @@ namespace FolderProtect
                 this.EnableDisableIsUseBox();
 
                 // 2.Display background box - Color
-                if (((TypeWMText)wm_data.wmText_03).wmTextBoxColor != 0)
+                if (wm_data.wmText_03.wmTextBoxColor != 0)
                 {
-                    cmdBackgroundColorDisplay.BackColor = Color.FromArgb(((TypeWMText)wm_data.wmText_03).wmTextBoxColor);
+                    cmdBackgroundColorDisplay.BackColor = Color.FromArgb(wm_data.wmText_03.wmTextBoxColor);
                 }
                 else
                 {
@@ -752,11 +750,11 @@ namespace FolderProtect
                 }
 
                 // 3.Display background box - Transparency
-                if (((TypeWMText)wm_data.wmText_03).wmTextBoxTransparent >= intBackgroundTransparent_Minimum &&
-                    ((TypeWMText)wm_data.wmText_03).wmTextBoxTransparent <= intBackgroundTransparent_Maximum)
+                if (wm_data.wmText_03.wmTextBoxTransparent >= intBackgroundTransparent_Minimum &&
+                    wm_data.wmText_03.wmTextBoxTransparent <= intBackgroundTransparent_Maximum)
                 {
                     // Inverted like the other transparencies.
-                    intBackgroundTransparent.Value = 100 - ((TypeWMText)wm_data.wmText_03).wmTextBoxTransparent;
+                    intBackgroundTransparent.Value = 100 - wm_data.wmText_03.wmTextBoxTransparent;
                 }
                 else
                 {
@@ -764,7 +762,7 @@ namespace FolderProtect
                 }
 
                 // 1.Display outline
-                if (((TypeWMText)wm_data.wmText_03).wmIsOutlineUsed == 1)
+                if (wm_data.wmText_03.wmIsOutlineUsed == 1)
                 {
                     chkIsUseOutline.Checked = true; // 1.Yes
                 }
@@ -775,9 +773,9 @@ namespace FolderProtect
                 this.EnableDisableIsUseOutline();
 
                 // 2.Outline Color
-                if (((TypeWMText)wm_data.wmText_03).wmOutlineColor != 0)
+                if (wm_data.wmText_03.wmOutlineColor != 0)
                 {
-                    cmdOutlineColorDisplay.BackColor = Color.FromArgb(((TypeWMText)wm_data.wmText_03).wmOutlineColor);
+                    cmdOutlineColorDisplay.BackColor = Color.FromArgb(wm_data.wmText_03.wmOutlineColor);
                 }
                 else
                 {
@@ -785,11 +783,11 @@ namespace FolderProtect
                 }
 
                 // 3.Outline - Transparency
-                if (((TypeWMText)wm_data.wmText_03).wmOutlineTransparent >= intOutlineTransparent_Minimum &&
-                    ((TypeWMText)wm_data.wmText_03).wmOutlineTransparent <= intOutlineTransparent_Maximum)
+                if (wm_data.wmText_03.wmOutlineTransparent >= intOutlineTransparent_Minimum &&
+                    wm_data.wmText_03.wmOutlineTransparent <= intOutlineTransparent_Maximum)
                 {
                     // Inverted like the other transparencies.
-                    intOutlineTransparent.Value = 100 - ((TypeWMText)wm_data.wmText_03).wmOutlineTransparent;
+                    intOutlineTransparent.Value = 100 - wm_data.wmText_03.wmOutlineTransparent;
                 }
                 else
                 {
@@ -797,10 +795,10 @@ namespace FolderProtect
                 }
 
                 // 4.Outline Width
-                if (((TypeWMText)wm_data.wmText_03).wmOutlineWidth >= intOutlineWidth_Minimum &&
-                    ((TypeWMText)wm_data.wmText_03).wmOutlineWidth <= intOutlineWidth_Maximum)
+                if (wm_data.wmText_03.wmOutlineWidth >= intOutlineWidth_Minimum &&
+                    wm_data.wmText_03.wmOutlineWidth <= intOutlineWidth_Maximum)
                 {
-                    intOutlineWidth.Value = ((TypeWMText)wm_data.wmText_03).wmOutlineWidth;
+                    intOutlineWidth.Value = wm_data.wmText_03.wmOutlineWidth;
                 }
                 else
                 {
@@ -808,7 +806,7 @@ namespace FolderProtect
                 }
 
                 // 1.Replicate WM
-                if (((TypeWMText)wm_data.wmText_03).wmRepeat == 1)
+                if (wm_data.wmText_03.wmRepeat == 1)
                 {
                     chkIsUseReplicate.Checked = true; // 1.Yes
                 }
@@ -819,10 +817,10 @@ namespace FolderProtect
                 this.EnableDisableIsUseReplicate();
 
                 // 2.Line Interval
-                if (((TypeWMText)wm_data.wmText_03).wmRepeatLineInt >= intReplicateInterval_Minimum &&
-                    ((TypeWMText)wm_data.wmText_03).wmRepeatLineInt <= intReplicateInterval_Maximum)
+                if (wm_data.wmText_03.wmRepeatLineInt >= intReplicateInterval_Minimum &&
+                    wm_data.wmText_03.wmRepeatLineInt <= intReplicateInterval_Maximum)
                 {
-                    intReplicateInterval.Value = ((TypeWMText)wm_data.wmText_03).wmRepeatLineInt;
+                    intReplicateInterval.Value = wm_data.wmText_03.wmRepeatLineInt;
                 }
                 else
                 {
@@ -830,10 +828,10 @@ namespace FolderProtect
                 }
 
                 // 3.Replicating Count
-                if (((TypeWMText)wm_data.wmText_03).wmRepeatCount >= intReplicateCount_Minimum &&
-                    ((TypeWMText)wm_data.wmText_03).wmRepeatCount <= intReplicateCount_Maximum)
+                if (wm_data.wmText_03.wmRepeatCount >= intReplicateCount_Minimum &&
+                    wm_data.wmText_03.wmRepeatCount <= intReplicateCount_Maximum)
                 {
-                    intReplicateCount.Value = ((TypeWMText)wm_data.wmText_03).wmRepeatCount;
+                    intReplicateCount.Value = wm_data.wmText_03.wmRepeatCount;
                 }
                 else
                 {
@@ -857,7 +855,7 @@ namespace FolderProtect
                 // 2.Watermark Text
                 if (wm_data.wmText_04.wmText != null)
                 {
-                    this.SetXMLToRTFDesigner(rtfMain, ((TypeWMText)wm_data.wmText_04).wmText);
+                    this.SetXMLToRTFDesigner(rtfMain, wm_data.wmText_04.wmText);
                 }
                 else
                 {
@@ -865,12 +863,12 @@ namespace FolderProtect
                 }
 
                 // 3.Font Name
-                if (((TypeWMText)wm_data.wmText_04).wmTextFontName != null)
+                if (wm_data.wmText_04.wmTextFontName != null)
                 {
                     // No fallback for a null font name; the previous selection stays.
                     for (int i = 0; i < cboFontList.Items.Count; i++)
                     {
-                        if (cboFontList.Items[i].Text.Equals(((TypeWMText)wm_data.wmText_04).wmTextFontName, StringComparison.InvariantCultureIgnoreCase) == true)
+                        if (cboFontList.Items[i].Text.Equals(wm_data.wmText_04.wmTextFontName, StringComparison.InvariantCultureIgnoreCase) == true)
                         {
                             cboFontList.SelectedIndex = i;
                             break;
@@ -879,10 +877,10 @@ namespace FolderProtect
                 }
 
                 // 4.Font Size
-                if (((TypeWMText)wm_data.wmText_04).wmTextFontSize >= intFontSize_Minimum &&
-                    ((TypeWMText)wm_data.wmText_04).wmTextFontSize <= intFontSize_Maximum)
+                if (wm_data.wmText_04.wmTextFontSize >= intFontSize_Minimum &&
+                    wm_data.wmText_04.wmTextFontSize <= intFontSize_Maximum)
                 {
-                    intFontSize.Value = ((TypeWMText)wm_data.wmText_04).wmTextFontSize;
+                    intFontSize.Value = wm_data.wmText_04.wmTextFontSize;
                 }
                 else
                 {
@@ -890,7 +888,7 @@ namespace FolderProtect
                 }
 
                 // 6.Font Style
-                if (((TypeWMText)wm_data.wmText_04).wmTextStyle == 1 || ((TypeWMText)wm_data.wmText_04).wmTextStyle == 3)
+                if (wm_data.wmText_04.wmTextStyle == 1 || wm_data.wmText_04.wmTextStyle == 3)
                 {
                     chkBold.Checked = true;
                 }
@@ -898,7 +896,7 @@ namespace FolderProtect
                 {
                     chkBold.Checked = false;
                 }
-                if (((TypeWMText)wm_data.wmText_04).wmTextStyle == 2 || ((TypeWMText)wm_data.wmText_04).wmTextStyle == 3)
+                if (wm_data.wmText_04.wmTextStyle == 2 || wm_data.wmText_04.wmTextStyle == 3)
                 {
                     chkItalic.Checked = true;
                 }
@@ -908,10 +906,10 @@ namespace FolderProtect
                 }
 
                 // 7.Font Color
-                if (((TypeWMText)wm_data.wmText_04).wmTextColor != 0)
+                if (wm_data.wmText_04.wmTextColor != 0)
                 {
                     // 0 is the unset marker here too.
-                    cmdWMColor.BackColor = Color.FromArgb(((TypeWMText)wm_data.wmText_04).wmTextColor);
+                    cmdWMColor.BackColor = Color.FromArgb(wm_data.wmText_04.wmTextColor);
                 }
                 else
                 {
@@ -919,20 +917,20 @@ namespace FolderProtect
                 }
 
                 // 8.Position X, Position Y
-                if (((TypeWMText)wm_data.wmText_04).wmTextPosition_x >= intLeft_Minimum &&
-                    ((TypeWMText)wm_data.wmText_04).wmTextPosition_x <= intLeft_Maximum)
+                if (wm_data.wmText_04.wmTextPosition_x >= intLeft_Minimum &&
+                    wm_data.wmText_04.wmTextPosition_x <= intLeft_Maximum)
                 {
-                    intLeft.Value = ((TypeWMText)wm_data.wmText_04).wmTextPosition_x;
+                    intLeft.Value = wm_data.wmText_04.wmTextPosition_x;
                 }
                 else
                 {
                     intLeft.Value = intLeft_default;
                 }
 
-                if (((TypeWMText)wm_data.wmText_04).wmTextPosition_y >= intTop_Minimum &&
-                    ((TypeWMText)wm_data.wmText_04).wmTextPosition_y <= intTop_Maximum)
+                if (wm_data.wmText_04.wmTextPosition_y >= intTop_Minimum &&
+                    wm_data.wmText_04.wmTextPosition_y <= intTop_Maximum)
                 {
-                    intTop.Value = ((TypeWMText)wm_data.wmText_04).wmTextPosition_y;
+                    intTop.Value = wm_data.wmText_04.wmTextPosition_y;
                 }
                 else
                 {
@@ -940,10 +938,10 @@ namespace FolderProtect
                 }
 
                 // 9.Angle
-                if (((TypeWMText)wm_data.wmText_04).wmTextAngle >= intAngle_Minimum &&
-                    ((TypeWMText)wm_data.wmText_04).wmTextAngle <= intAngle_Maximum)
+                if (wm_data.wmText_04.wmTextAngle >= intAngle_Minimum &&
+                    wm_data.wmText_04.wmTextAngle <= intAngle_Maximum)
                 {
-                    intAngle.Value = ((TypeWMText)wm_data.wmText_04).wmTextAngle;
+                    intAngle.Value = wm_data.wmText_04.wmTextAngle;
                 }
                 else
                 {
@@ -951,14 +949,14 @@ namespace FolderProtect
                 }
 
                 // 10.Position
-                this.setCboWMPosition(WatermarkType.Text, ((TypeWMText)wm_data.wmText_04).wmTextPosition);
+                this.setCboWMPosition(WatermarkType.Text, wm_data.wmText_04.wmTextPosition);
 
                 // 11.Transparency
-                if (((TypeWMText)wm_data.wmText_04).wmTextDensity >= intTransparent_Minimum &&
-                    ((TypeWMText)wm_data.wmText_04).wmTextDensity <= intTransparent_Maximum)
+                if (wm_data.wmText_04.wmTextDensity >= intTransparent_Minimum &&
+                    wm_data.wmText_04.wmTextDensity <= intTransparent_Maximum)
                 {
                     // Stored as a density and inverted on display.
-                    intTransparent.Value = 100 - ((TypeWMText)wm_data.wmText_04).wmTextDensity;
+                    intTransparent.Value = 100 - wm_data.wmText_04.wmTextDensity;
                 }
                 else
                 {
@@ -966,22 +964,22 @@ namespace FolderProtect
                 }
 
                 // 12.Justify
-                if (((TypeWMText)wm_data.wmText_04).wmTextAlign == 0)
+                if (wm_data.wmText_04.wmTextAlign == 0)
                 {
                     // An align value outside 0 to 2 keeps the previous radio selection.
                     optLeft.IsChecked = true;
                 }
-                else if (((TypeWMText)wm_data.wmText_04).wmTextAlign == 1)
+                else if (wm_data.wmText_04.wmTextAlign == 1)
                 {
                     optCenter.IsChecked = true;
                 }
-                else if (((TypeWMText)wm_data.wmText_04).wmTextAlign == 2)
+                else if (wm_data.wmText_04.wmTextAlign == 2)
                 {
                     optRight.IsChecked = true;
                 }
 
                 // 1.Display background box
-                if (((TypeWMText)wm_data.wmText_04).wmTextIsBoxUsed == 1)
+                if (wm_data.wmText_04.wmTextIsBoxUsed == 1)
                 {
                     chkIsUseBox.Checked = true; // 1.Yes
                 }
@@ -992,9 +990,9 @@ namespace FolderProtect
                 this.EnableDisableIsUseBox();
 
                 // 2.Display background box - Color
-                if (((TypeWMText)wm_data.wmText_04).wmTextBoxColor != 0)
+                if (wm_data.wmText_04.wmTextBoxColor != 0)
                 {
-                    cmdBackgroundColorDisplay.BackColor = Color.FromArgb(((TypeWMText)wm_data.wmText_04).wmTextBoxColor);
+                    cmdBackgroundColorDisplay.BackColor = Color.FromArgb(wm_data.wmText_04.wmTextBoxColor);
                 }
                 else
                 {
@@ -1002,11 +1000,11 @@ namespace FolderProtect
                 }
 
                 // 3.Display background box - Transparency
-                if (((TypeWMText)wm_data.wmText_04).wmTextBoxTransparent >= intBackgroundTransparent_Minimum &&
-                    ((TypeWMText)wm_data.wmText_04).wmTextBoxTransparent <= intBackgroundTransparent_Maximum)
+                if (wm_data.wmText_04.wmTextBoxTransparent >= intBackgroundTransparent_Minimum &&
+                    wm_data.wmText_04.wmTextBoxTransparent <= intBackgroundTransparent_Maximum)
                 {
                     // Inverted like the other transparencies.
-                    intBackgroundTransparent.Value = 100 - ((TypeWMText)wm_data.wmText_04).wmTextBoxTransparent;
+                    intBackgroundTransparent.Value = 100 - wm_data.wmText_04.wmTextBoxTransparent;
                 }
                 else
                 {
@@ -1014,7 +1012,7 @@ namespace FolderProtect
                 }
 
                 // 1.Display outline
-                if (((TypeWMText)wm_data.wmText_04).wmIsOutlineUsed == 1)
+                if (wm_data.wmText_04.wmIsOutlineUsed == 1)
                 {
                     chkIsUseOutline.Checked = true; // 1.Yes
                 }
@@ -1025,9 +1023,9 @@ namespace FolderProtect
                 this.EnableDisableIsUseOutline();
 
                 // 2.Outline Color
-                if (((TypeWMText)wm_data.wmText_04).wmOutlineColor != 0)
+                if (wm_data.wmText_04.wmOutlineColor != 0)
                 {
-                    cmdOutlineColorDisplay.BackColor = Color.FromArgb(((TypeWMText)wm_data.wmText_04).wmOutlineColor);
+                    cmdOutlineColorDisplay.BackColor = Color.FromArgb(wm_data.wmText_04.wmOutlineColor);
                 }
                 else
                 {
@@ -1035,11 +1033,11 @@ namespace FolderProtect
                 }
 
                 // 3.Outline - Transparency
-                if (((TypeWMText)wm_data.wmText_04).wmOutlineTransparent >= intOutlineTransparent_Minimum &&
-                    ((TypeWMText)wm_data.wmText_04).wmOutlineTransparent <= intOutlineTransparent_Maximum)
+                if (wm_data.wmText_04.wmOutlineTransparent >= intOutlineTransparent_Minimum &&
+                    wm_data.wmText_04.wmOutlineTransparent <= intOutlineTransparent_Maximum)
                 {
                     // Inverted like the other transparencies.
-                    intOutlineTransparent.Value = 100 - ((TypeWMText)wm_data.wmText_04).wmOutlineTransparent;
+                    intOutlineTransparent.Value = 100 - wm_data.wmText_04.wmOutlineTransparent;
                 }
                 else
                 {
@@ -1047,10 +1045,10 @@ namespace FolderProtect
                 }
 
                 // 4.Outline Width
-                if (((TypeWMText)wm_data.wmText_04).wmOutlineWidth >= intOutlineWidth_Minimum &&
-                    ((TypeWMText)wm_data.wmText_04).wmOutlineWidth <= intOutlineWidth_Maximum)
+                if (wm_data.wmText_04.wmOutlineWidth >= intOutlineWidth_Minimum &&
+                    wm_data.wmText_04.wmOutlineWidth <= intOutlineWidth_Maximum)
                 {
-                    intOutlineWidth.Value = ((TypeWMText)wm_data.wmText_04).wmOutlineWidth;
+                    intOutlineWidth.Value = wm_data.wmText_04.wmOutlineWidth;
                 }
                 else
                 {
@@ -1058,7 +1056,7 @@ namespace FolderProtect
                 }
 
                 // 1.Replicate WM
-                if (((TypeWMText)wm_data.wmText_04).wmRepeat == 1)
+                if (wm_data.wmText_04.wmRepeat == 1)
                 {
                     chkIsUseReplicate.Checked = true; // 1.Yes
                 }
@@ -1069,10 +1067,10 @@ namespace FolderProtect
                 this.EnableDisableIsUseReplicate();
 
                 // 2.Line Interval
-                if (((TypeWMText)wm_data.wmText_04).wmRepeatLineInt >= intReplicateInterval_Minimum &&
-                    ((TypeWMText)wm_data.wmText_04).wmRepeatLineInt <= intReplicateInterval_Maximum)
+                if (wm_data.wmText_04.wmRepeatLineInt >= intReplicateInterval_Minimum &&
+                    wm_data.wmText_04.wmRepeatLineInt <= intReplicateInterval_Maximum)
                 {
-                    intReplicateInterval.Value = ((TypeWMText)wm_data.wmText_04).wmRepeatLineInt;
+                    intReplicateInterval.Value = wm_data.wmText_04.wmRepeatLineInt;
                 }
                 else
                 {
@@ -1080,10 +1078,10 @@ namespace FolderProtect
                 }
 
                 // 3.Replicating Count
-                if (((TypeWMText)wm_data.wmText_04).wmRepeatCount >= intReplicateCount_Minimum &&
-                    ((TypeWMText)wm_data.wmText_04).wmRepeatCount <= intReplicateCount_Maximum)
+                if (wm_data.wmText_04.wmRepeatCount >= intReplicateCount_Minimum &&
+                    wm_data.wmText_04.wmRepeatCount <= intReplicateCount_Maximum)
                 {
-                    intReplicateCount.Value = ((TypeWMText)wm_data.wmText_04).wmRepeatCount;
+                    intReplicateCount.Value = wm_data.wmText_04.wmRepeatCount;
                 }
                 else
                 {
