@@ -14,7 +14,7 @@ namespace FolderProtect
         {
             // Tab names are compared with ordinal, case-sensitive string equality, and only the
             // first match is written.
-            if (szTabName == WM_Text_01.Name.ToString())
+            if (szTabName == WM_Text_01.Name)
             {
                 // Flags are stored as 1 or 0 rather than bool, so checked gives 1 and unchecked
                 // gives 0.
@@ -66,7 +66,7 @@ namespace FolderProtect
                 wm_data.wmText_01.wmOutlineWidth = (int)intOutlineWidth.Value;
 
             }
-            else if (szTabName == WM_Text_02.Name.ToString())
+            else if (szTabName == WM_Text_02.Name)
             {
                 // Same mapping as the first slot, written to wmText_02.
                 wm_data.wmText_02.isUsed = (chkIsUseWM.Checked) ? 1 : 0;
@@ -101,7 +101,7 @@ namespace FolderProtect
                 wm_data.wmText_02.wmOutlineTransparent = 100 - (int)intOutlineTransparent.Value;
                 wm_data.wmText_02.wmOutlineWidth = (int)intOutlineWidth.Value;
             }
-            else if (szTabName == WM_Text_03.Name.ToString())
+            else if (szTabName == WM_Text_03.Name)
             {
                 // Same mapping as the first slot, written to wmText_03.
                 wm_data.wmText_03.isUsed = (chkIsUseWM.Checked) ? 1 : 0;
@@ -135,7 +135,7 @@ namespace FolderProtect
                 wm_data.wmText_03.wmOutlineTransparent = 100 - (int)intOutlineTransparent.Value;
                 wm_data.wmText_03.wmOutlineWidth = (int)intOutlineWidth.Value;
             }
-            else if (szTabName == WM_Text_04.Name.ToString())
+            else if (szTabName == WM_Text_04.Name)
             {
                 // Same mapping as the first slot, written to wmText_04.
                 wm_data.wmText_04.isUsed = (chkIsUseWM.Checked) ? 1 : 0;

@@ -19,7 +19,7 @@ namespace FolderProtect
         private void ShowFromTemporaryWMText(string szTabName)
         {
             // -------- Selected Tab - 'WM_Text_01'
-            if (szTabName == WM_Text_01.Name.ToString())
+            if (szTabName == WM_Text_01.Name)
             {
                 // 1.Use Watermark
                 if (wm_data.wmText_01.isUsed == 1)
@@ -67,7 +67,7 @@ namespace FolderProtect
                     bool isFound = false;
                     for (int i = 0; i < cboFontList.Items.Count; i++)
                     {
-                        if (cboFontList.Items[i].Text.ToString().Equals(szDefaultFont, StringComparison.InvariantCultureIgnoreCase) == true)
+                        if (cboFontList.Items[i].Text.Equals(szDefaultFont, StringComparison.InvariantCultureIgnoreCase) == true)
                         {
                             cboFontList.SelectedIndex = i;
                             isFound = true;
@@ -78,7 +78,7 @@ namespace FolderProtect
                     {
                         for (int i = 0; i < cboFontList.Items.Count; i++)
                         {
-                            if (cboFontList.Items[i].Text.ToString().Equals("Tahoma", StringComparison.InvariantCultureIgnoreCase) == true)
+                            if (cboFontList.Items[i].Text.Equals("Tahoma", StringComparison.InvariantCultureIgnoreCase) == true)
                             {
                                 cboFontList.SelectedIndex = i;
                                 break;
@@ -335,7 +335,7 @@ namespace FolderProtect
 
             } // -------- Selected Tab - 'WM_Text_01'
             // -------- Selected Tab - 'WM_Text_02'
-            else if (szTabName == WM_Text_02.Name.ToString())
+            else if (szTabName == WM_Text_02.Name)
             {
                 // 1.Use Watermark
                 if (wm_data.wmText_02.isUsed == 1)
@@ -590,7 +590,7 @@ namespace FolderProtect
 
             } // -------- Selected Tab - 'WM_Text_02'
             // -------- Selected Tab - 'WM_Text_03'
-            else if (szTabName == WM_Text_03.Name.ToString())
+            else if (szTabName == WM_Text_03.Name)
             {
                 // 1.Use Watermark
                 if (wm_data.wmText_03.isUsed == 1)
@@ -840,7 +840,7 @@ namespace FolderProtect
 
             } // -------- Selected Tab - 'WM_Text_03'
             // -------- Selected Tab - 'WM_Text_04'
-            else if (szTabName == WM_Text_04.Name.ToString())
+            else if (szTabName == WM_Text_04.Name)
             {
                 // 1.Use Watermark
                 if (wm_data.wmText_04.isUsed == 1)
