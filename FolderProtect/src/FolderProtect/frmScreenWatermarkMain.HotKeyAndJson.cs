@@ -17,7 +17,7 @@ namespace FolderProtect
 			// Default when the key is absent: flags "0101" plus Keys.V minus Keys.A, which is 86 -
 			// 65 = 21, giving "010121". That is hotkey off, Ctrl on, Alt off, Shift on, dropdown
 			// index 21.
-			string text = "0101" + (Keys.V.GetHashCode() - Keys.A.GetHashCode()).ToString();
+			string text = "0101" + ((int)Keys.V - (int)Keys.A).ToString();
 			string strFilePath = clsGlobal.clsGlobal.g_ProgramDataProdFolder + "\\Option.ini";
 			StringBuilder stringBuilder = new StringBuilder(32);
 			// The buffer holds 32 characters, so a longer stored value is cut short before it is
