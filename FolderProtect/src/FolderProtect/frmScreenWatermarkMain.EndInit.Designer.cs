@@ -29,8 +29,8 @@ namespace FolderProtect
     {
 		private void InitializeComponentPart6()
 		{
-			((System.Windows.Forms.Control)this.grpProxy).ResumeLayout(false);
-			((System.Windows.Forms.Control)this.grpProxy).PerformLayout();
+			this.grpProxy.ResumeLayout(false);
+			this.grpProxy.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)this.optUseDefaultProxy).EndInit();
 			((System.ComponentModel.ISupportInitialize)this.txtUserPassword).EndInit();
 			((System.ComponentModel.ISupportInitialize)this.intProxyPort).EndInit();
@@ -49,8 +49,8 @@ namespace FolderProtect
 			((System.ComponentModel.ISupportInitialize)this.chkAutoRun).EndInit();
 			((System.ComponentModel.ISupportInitialize)this.radLabel1).EndInit();
 			((System.ComponentModel.ISupportInitialize)this.cboLanguage).EndInit();
-			((System.Windows.Forms.Control)this.mainPage_Purchase).ResumeLayout(false);
-			((System.Windows.Forms.Control)this.mainPage_Purchase).PerformLayout();
+			this.mainPage_Purchase.ResumeLayout(false);
+			this.mainPage_Purchase.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)this.txtSerialNo).EndInit();
 			((System.ComponentModel.ISupportInitialize)this.lblExpireDate).EndInit();
 			((System.ComponentModel.ISupportInitialize)this.lblExpireDate_c).EndInit();
@@ -61,7 +61,7 @@ namespace FolderProtect
 			((System.ComponentModel.ISupportInitialize)this.lblSerialNo_c).EndInit();
 			((System.ComponentModel.ISupportInitialize)this.cmdPurchase).EndInit();
 			((System.ComponentModel.ISupportInitialize)this.lblPurchase).EndInit();
-			((System.Windows.Forms.Control)this.mainPage_Exit).ResumeLayout(false);
+			this.mainPage_Exit.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)this.lblQuitApplication).EndInit();
 			((System.ComponentModel.ISupportInitialize)this.cmdClose).EndInit();
 			this.panMain.ResumeLayout(false);
@@ -135,7 +135,7 @@ namespace FolderProtect
 			((System.ComponentModel.ISupportInitialize)this.cmdMetaText).EndInit();
 			((System.ComponentModel.ISupportInitialize)this.chkIsUseWM).EndInit();
 			((System.ComponentModel.ISupportInitialize)this.pagText).EndInit();
-			((System.Windows.Forms.Control)this.pagText).ResumeLayout(false);
+			this.pagText.ResumeLayout(false);
 			this.pan02.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)this.lblPreviewInfo).EndInit();
 			this.pan00_Inv.ResumeLayout(false);
@@ -166,7 +166,7 @@ namespace FolderProtect
 			((System.ComponentModel.ISupportInitialize)this.cboWMPositionImage).EndInit();
 			((System.ComponentModel.ISupportInitialize)this.chkIsUseWM_Image).EndInit();
 			((System.ComponentModel.ISupportInitialize)this.pagImage).EndInit();
-			((System.Windows.Forms.Control)this.pagImage).ResumeLayout(false);
+			this.pagImage.ResumeLayout(false);
 			this.pan03.ResumeLayout(false);
 			this.pan03.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)this.cboHotKey).EndInit();
@@ -230,7 +230,7 @@ namespace FolderProtect
 			((System.ComponentModel.ISupportInitialize)this.cmdToHomeLicense).EndInit();
 			((System.ComponentModel.ISupportInitialize)this.lblLicMessage).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this)).EndInit();
-			((System.Windows.Forms.Control)this).ResumeLayout(false);
+			this.ResumeLayout(false);
 
 		}
 
