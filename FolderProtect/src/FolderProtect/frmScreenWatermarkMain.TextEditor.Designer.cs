@@ -137,7 +137,7 @@ namespace FolderProtect
             this.intOutlineWidth.ThemeName = "TelerikMetro";
             this.intOutlineWidth.ThousandsSeparator = true;
             this.cmdOutlineColor.BackColor = Color.White;
-            this.cmdOutlineColor.Image = (Image)Properties.Resources.color_pal;
+            this.cmdOutlineColor.Image = Properties.Resources.color_pal;
             this.cmdOutlineColor.ImageAlignment = ContentAlignment.MiddleCenter;
             this.cmdOutlineColor.Location = new Point(265, 523);
             this.cmdOutlineColor.Name = "cmdOutlineColor";
@@ -294,7 +294,7 @@ namespace FolderProtect
             this.cmdBackgroundColorDisplay.TabIndex = 190;
             this.cmdBackgroundColorDisplay.ThemeName = "TelerikMetro";
             this.cmdBackgroundColorDisplay.Click += new EventHandler(this.cmdBackgroundColor_Click);
-            this.rtfAlignRight.Image = (Image)Properties.Resources.alignright161;
+            this.rtfAlignRight.Image = Properties.Resources.alignright161;
             this.rtfAlignRight.Location = new Point(392, 92);
             this.rtfAlignRight.Name = "rtfAlignRight";
             this.rtfAlignRight.Size = new Size(26, 26);
@@ -449,7 +449,7 @@ namespace FolderProtect
             this.lblZoom.Text = "Zoom (%)";
             this.lblZoom.TextAlignment = ContentAlignment.MiddleLeft;
             this.cmdBackgroundColor.BackColor = Color.White;
-            this.cmdBackgroundColor.Image = (Image)Properties.Resources.color_pal;
+            this.cmdBackgroundColor.Image = Properties.Resources.color_pal;
             this.cmdBackgroundColor.ImageAlignment = ContentAlignment.MiddleCenter;
             this.cmdBackgroundColor.Location = new Point(265, 402);
             this.cmdBackgroundColor.Name = "cmdBackgroundColor";
@@ -484,7 +484,7 @@ namespace FolderProtect
             this.lblReplicateCount.Text = "Replicate count";
             this.lblReplicateCount.TextAlignment = ContentAlignment.MiddleLeft;
             this.rtfCmdClear.BackColor = Color.White;
-            this.rtfCmdClear.Image = (Image)Properties.Resources.clear161;
+            this.rtfCmdClear.Image = Properties.Resources.clear161;
             this.rtfCmdClear.ImageAlignment = ContentAlignment.MiddleCenter;
             this.rtfCmdClear.Location = new Point(493, 92);
             this.rtfCmdClear.Name = "rtfCmdClear";
@@ -578,7 +578,7 @@ namespace FolderProtect
             this.rtfCmdFontColorDisplay.TabIndex = 18;
             this.rtfCmdFontColorDisplay.ThemeName = "TelerikMetro";
             this.rtfCmdFontColorDisplay.Click += new EventHandler(this.rtfCmdFontColor_Click);
-            this.picCoordination.Image = (Image)Properties.Resources.coord_screen;
+            this.picCoordination.Image = Properties.Resources.coord_screen;
             this.picCoordination.Location = new Point(531, 377);
             this.picCoordination.Name = "picCoordination";
             this.picCoordination.Size = new Size(164, 104);
@@ -586,7 +586,7 @@ namespace FolderProtect
             this.picCoordination.TabIndex = 159;
             this.picCoordination.TabStop = false;
             this.rtfCmdFontColor.BackColor = Color.White;
-            this.rtfCmdFontColor.Image = (Image)Properties.Resources.color_pal;
+            this.rtfCmdFontColor.Image = Properties.Resources.color_pal;
             this.rtfCmdFontColor.ImageAlignment = ContentAlignment.MiddleCenter;
             this.rtfCmdFontColor.Location = new Point(456, 92);
             this.rtfCmdFontColor.Name = "rtfCmdFontColor";
@@ -594,21 +594,21 @@ namespace FolderProtect
             this.rtfCmdFontColor.TabIndex = 19;
             this.rtfCmdFontColor.ThemeName = "TelerikMetro";
             this.rtfCmdFontColor.Click += new EventHandler(this.rtfCmdFontColor_Click);
-            this.rtfAlignCenter.Image = (Image)Properties.Resources.aligncenter161;
+            this.rtfAlignCenter.Image = Properties.Resources.aligncenter161;
             this.rtfAlignCenter.Location = new Point(367, 92);
             this.rtfAlignCenter.Name = "rtfAlignCenter";
             this.rtfAlignCenter.Size = new Size(26, 26);
             this.rtfAlignCenter.TabIndex = 16;
             this.rtfAlignCenter.ThemeName = "TelerikMetro";
             this.rtfAlignCenter.ToggleStateChanged += new StateChangedEventHandler(this.rtfAlignCenter_ToggleStateChanged);
-            this.rtfAlignLeft.Image = (Image)Properties.Resources.alignleft161;
+            this.rtfAlignLeft.Image = Properties.Resources.alignleft161;
             this.rtfAlignLeft.Location = new Point(342, 92);
             this.rtfAlignLeft.Name = "rtfAlignLeft";
             this.rtfAlignLeft.Size = new Size(26, 26);
             this.rtfAlignLeft.TabIndex = 15;
             this.rtfAlignLeft.ThemeName = "TelerikMetro";
             this.rtfAlignLeft.ToggleStateChanged += new StateChangedEventHandler(this.rtfAlignLeft_ToggleStateChanged);
-            this.rtfToggleItalic.Image = (Image)Properties.Resources.italic161;
+            this.rtfToggleItalic.Image = Properties.Resources.italic161;
             this.rtfToggleItalic.Location = new Point(309, 92);
             this.rtfToggleItalic.Name = "rtfToggleItalic";
             this.rtfToggleItalic.Size = new Size(26, 26);
@@ -641,7 +641,7 @@ namespace FolderProtect
             this.rtfSpnFontSize.ThousandsSeparator = true;
             this.rtfSpnFontSize.ValueChanged += new EventHandler(this.rtfSpnFontSize_ValueChanged);
             this.rtfSpnFontSize.KeyDown += new KeyEventHandler(this.rtfSpnFontSize_KeyDown);
-            this.rtfToggleBold.Image = (Image)Properties.Resources.bold161;
+            this.rtfToggleBold.Image = Properties.Resources.bold161;
             this.rtfToggleBold.Location = new Point(284, 92);
             this.rtfToggleBold.Name = "rtfToggleBold";
             this.rtfToggleBold.Size = new Size(26, 26);
@@ -706,7 +706,7 @@ namespace FolderProtect
             this.lblColor.TabIndex = 144;
             this.lblColor.Text = "Color";
             this.lblColor.TextAlignment = ContentAlignment.MiddleLeft;
-            this.cmdColor.Image = (Image)Properties.Resources.color_pal;
+            this.cmdColor.Image = Properties.Resources.color_pal;
             this.cmdColor.ImageAlignment = ContentAlignment.MiddleCenter;
             this.cmdColor.Location = new Point(171, 146);
             this.cmdColor.Name = "cmdColor";
