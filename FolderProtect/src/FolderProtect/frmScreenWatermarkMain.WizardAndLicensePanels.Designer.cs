@@ -13,7 +13,7 @@ using Microsoft.VisualBasic;
 namespace FolderProtect
 {
 	public partial class frmScreenWatermarkMain : RadForm, IMyScreenWatermarkCloseInterface
-	{ // Public Class frmScreenWatermarkMain
+	{
 		/// <summary>
 		/// Version and register timers tick every 60000 ms, once a minute; EndInit and ResumeLayout
 		/// calls come last.
@@ -568,5 +568,5 @@ namespace FolderProtect
 			((System.ComponentModel.ISupportInitialize)(this.cmdViewVersionHistory)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.grpProxy)).EndInit();
 		}
-	} // End Class
+	}
 }
