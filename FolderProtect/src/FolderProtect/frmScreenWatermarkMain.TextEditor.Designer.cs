@@ -515,7 +515,7 @@ namespace FolderProtect
             this.intReplicateInterval.Location = new Point(473, 484);
             this.intReplicateInterval.Maximum = new Decimal(new int[4]
       {
-        c_VersionUp,
+        10,
         0,
         0,
         0

@@ -318,7 +318,7 @@ namespace FolderProtect
 			this.panLicense_Action.Location = new System.Drawing.Point(32, 281);
 			this.panLicense_Action.Name = "panLicense_Action";
 			this.panLicense_Action.Size = new System.Drawing.Size(989, 158);
-			this.panLicense_Action.TabIndex = c_VersionUp;
+			this.panLicense_Action.TabIndex = 10;
 			this.cmdCheckRemainder.Font = new System.Drawing.Font("Segoe UI", 9.75f);
 			this.cmdCheckRemainder.Location = new System.Drawing.Point(684, 44);
 			this.cmdCheckRemainder.Name = "cmdCheckRemainder";
@@ -457,7 +457,7 @@ namespace FolderProtect
 			this.lblLicExpireDate.ThemeName = "ControlDefault";
 			this.panLicense_Middle.Location = new System.Drawing.Point(18, 85);
 			this.panLicense_Middle.Name = "panLicense_Middle";
-			this.panLicense_Middle.Size = new System.Drawing.Size(790, c_VersionUp);
+			this.panLicense_Middle.Size = new System.Drawing.Size(790, 10);
 			this.panLicense_Middle.TabIndex = 115;
 			this.panLicense_Title.Controls.Add(this.cmdToHomeLicense);
 			this.panLicense_Title.Controls.Add(this.lblLicMessage);

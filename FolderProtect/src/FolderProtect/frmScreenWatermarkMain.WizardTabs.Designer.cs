@@ -212,7 +212,7 @@ namespace FolderProtect
             this.chkIsUseWM.Location = new System.Drawing.Point(15, 50);
             this.chkIsUseWM.Name = "chkIsUseWM";
             this.chkIsUseWM.Size = new System.Drawing.Size(667, 38);
-            this.chkIsUseWM.TabIndex = c_VersionUp;
+            this.chkIsUseWM.TabIndex = 10;
             this.chkIsUseWM.Text = "do insert water mark?";
             this.chkIsUseWM.TextWrap = true;
             this.chkIsUseWM.ThemeName = "TelerikMetro";
