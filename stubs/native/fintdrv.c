@@ -152,14 +152,3 @@ int Flt_ATE_GetEntryID(int s, int idx, wch *finc, wch *fexc, wch *pinc, wch *pex
     wch *buf[4] = { finc, fexc, pinc, pexc };
     return get_entry(ATE, s, idx, flags, buf, status);
 }
-
-/* Direct calls: accepted and ignored */
-void InitializeRansomInformation(void) { }
-void AddRansomInformation(int allow, int kind, const wch *value) { }
-void DisplayRansomInformation(void) { }
-void InitializeCallbackString(int stack, int show, int kill, const wch *title, const wch *detail, const wch *notify,
-                              const wch *app, const wch *sig, const wch *loc, const wch *applyto, const wch *aboutapp,
-                              const wch *aboutco, const wch *action, const wch *always, const wch *untilreboot,
-                              const wch *allow, const wch *block) { }
-void IsAllowBackupFolder(int allow) { }
-void GetMainAppHWND(void *hwnd) { }
