@@ -11,7 +11,7 @@ using Xunit;
 namespace FolderProtect.Tests
 {
     /// <summary>
-    /// The Option page (J15): language, start after reboot and proxy, stored by Apply and shown
+    /// The Option page: language, start after reboot and proxy, stored by Apply and shown
     /// again by a new form. The program finds its languages in Language\ beside the running exe,
     /// which here is the test host's folder; for each test that folder holds English and a
     /// language "Zed" (code zz) whose Apply button reads "Zz-Apply", and is removed afterwards.

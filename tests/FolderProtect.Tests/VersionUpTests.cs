@@ -14,7 +14,7 @@ using V = clsVersionUp.clsVersionUp;
 namespace FolderProtect.Tests
 {
     /// <summary>
-    /// The version-up (J19) against a vendor server stand-in of its own (stubs/vendor_server.py on
+    /// The version-up against a vendor server stand-in of its own (stubs/vendor_server.py on
     /// port 8766 with its own patch folder), reached through the system proxy as the program
     /// reaches the vendor. The stand-in lists its file for {application}, the running exe's folder,
     /// which here is the test host's: the file there has a name of its own and is removed
