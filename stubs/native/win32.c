@@ -1,5 +1,5 @@
 /*
- * Stand-in for the kernel32, user32 and advapi32 functions that FolderProtect.exe imports, for
+ * Stand-in for the kernel32, user32 and advapi32 functions that FolderProtect.exe calls, for
  * running it under Mono on Linux (FolderProtect.exe.config maps those DLLs to this library).
  * It does the work for real where Linux can: INI files are read and written (in UTF-8, or in
  * UTF-16LE when the file starts with that BOM) and MoveFileEx renames files, at once even with
