@@ -677,8 +677,7 @@ namespace clsLang
             sendData += "&SN=" + clsGlobal.clsGlobal.g_SerialNo;
             sendData += "&LC=" + szLanguageCode;
 
-            // The read timeout is in milliseconds, so 60000 is 60 seconds.
-            int nReadTimeout = 60000;
+            int nReadTimeout = clsWEB.clsWEB.g_DefaultInternetWaitingTime;
             string strResult = "";
             string szError = "";
 

@@ -187,9 +187,9 @@ namespace clsVersionUp
 
             int dwtimeOut = clsWEB.clsWEB.g_DefaultInternetWaitingTime;
             string szReturnValue = "";
-            string szDataValue = "";
+            string szError = "";
 
-            rb = clsWEB.clsWEB.GetDataFromWEB(szUrl, szPostData, dwtimeOut, ref szReturnValue, ref szDataValue);
+            rb = clsWEB.clsWEB.GetDataFromWEB(szUrl, szPostData, dwtimeOut, ref szReturnValue, ref szError);
             if (rb == false)
             {
                 clsLog.main.WriteLogFile("[Version] Fail GetVersionupList on GetDataFromWEB", clsLog.main.LogType.Error);
@@ -591,9 +591,9 @@ namespace clsVersionUp
            
             int dwtimeOut = clsWEB.clsWEB.g_DefaultInternetWaitingTime;
             string szReturnValue = "";
-            string szDataValue = "";
+            string szError = "";
 
-            if (clsWEB.clsWEB.GetDataFromWEB(szUrl, szPostData, dwtimeOut, ref szReturnValue, ref szDataValue) == false)
+            if (clsWEB.clsWEB.GetDataFromWEB(szUrl, szPostData, dwtimeOut, ref szReturnValue, ref szError) == false)
             {
                 clsLog.main.WriteLogFile("[Version] Fail GetVersionupListAndFillToList on GetDataFromWEB", clsLog.main.LogType.Error);
                 return;
@@ -670,9 +670,9 @@ namespace clsVersionUp
 
             int dwtimeOut = clsWEB.clsWEB.g_DefaultInternetWaitingTime;
             string szReturnValue = "";
-            string szDataValue = "";
+            string szError = "";
 
-            if (clsWEB.clsWEB.GetDataFromWEB(szUrl, szPostData, dwtimeOut, ref szReturnValue, ref szDataValue) == false)
+            if (clsWEB.clsWEB.GetDataFromWEB(szUrl, szPostData, dwtimeOut, ref szReturnValue, ref szError) == false)
             {
                 clsLog.main.WriteLogFile("[Version] Fail SaveVersionInfo on GetDataFromWEB", clsLog.main.LogType.Error);
                 return false;

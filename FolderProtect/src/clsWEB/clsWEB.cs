@@ -20,7 +20,7 @@ namespace clsWEB
         public const int g_DefaultInternetWaitingTime = 60000;
 
 
-        #region FTP Web connection info
+        #region Proxy connection info
 
         public static int g_IsUseProxy = (int) ProxyType.UseDefaultProxy;
         public static string g_ProxyIP = "";
